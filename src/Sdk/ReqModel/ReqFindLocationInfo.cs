@@ -5,7 +5,7 @@ namespace lanvevio.Sdk.ReqModel
     /// <summary>
     /// Checks one location number within one warehouse. The reply is read as ResLocationCheck.
     /// </summary>
-    public class ReqCheckLocation : ReqBaseModel<ResLocationCheck>
+    public class ReqFindLocationInfo : ReqBaseModel<ResLocationCheck>
     {
         private string _warehouseId;
         public string WarehouseId

@@ -1,0 +1,9 @@
+using lanvevio.Sdk;
+
+namespace lanvevio.Dal
+{
+    public class BaseDal
+    {
+        protected static IRequestClient taskSdk = new YFClient();
+    }
+}

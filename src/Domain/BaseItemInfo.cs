@@ -1,0 +1,6 @@
+namespace lanvevio.Domain
+{
+    public class BaseItemInfo
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace lanvevio.Domain
+{
+    public class PickingCount
+    {
+        public int TaskCount { get; set; }
+        public string WaveFlag { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace lanvevio.Sdk.RspModel
+{
+    /// <summary>
+    /// A reply that carries only Code and Msg.
+    /// </summary>
+    public class ResBaseModel : SdkResponse
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace lanvevio.Sdk.RspModel
+{
+    public class ResEditPaw : SdkResponse
+    {
+    }
+}

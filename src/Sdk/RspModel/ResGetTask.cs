@@ -1,0 +1,7 @@
+namespace lanvevio.Sdk.RspModel
+{
+    public class ResGetTask : SdkResponse
+    {
+        public ResGetTaskData ResultData { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace lanvevio.Sdk.RspModel
+{
+    public class ResShelvesList : SdkResponse
+    {
+        public ShelvesModel[] ResultData { get; set; }
+    }
+}
