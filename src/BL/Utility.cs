@@ -16,7 +16,7 @@ namespace lanvevio.BL
             {
                 // Reads the "Key" DWORD; when the value is absent the default maps to Loud, and
                 // any value other than 0 or 1 also counts as Loud.
-                switch ((uint)Registry.GetValue(KeyVolRegKey, "Key", 0x00010002u))
+                switch (System.Convert.ToUInt32(Registry.GetValue(KeyVolRegKey, "Key", 0x00010002u)))
                 {
                     case 0:
                         return KeyClickVolume.Off;

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -14,11 +15,15 @@ namespace lanvevio.Core
         public void PrintBarCode(string barcode)
         {
             byte[] data;
-            IPAddress serverIP = System.Net.IPAddress.Parse("192.168.1.81");
-            IPEndPoint point = new IPEndPoint(serverIP, 9100);
+            // The printer's address comes from the settings (PrinterIp, PrinterPort); these values
+            // are used when a setting is absent.
+            string ip = ConfigurationManager.AppSettings["PrinterIp"] ?? "192.168.1.81";
+            int port = int.Parse(ConfigurationManager.AppSettings["PrinterPort"] ?? "9100");
+            IPAddress serverIP = System.Net.IPAddress.Parse(ip);
+            IPEndPoint point = new IPEndPoint(serverIP, port);
 
             DeviceSocket ds = new DeviceSocket();
-            ds.Connect("192.168.1.81", 9100);
+            ds.Connect(ip, port);
             ds.Send("1231231");
             ds.Disconnect();
             
