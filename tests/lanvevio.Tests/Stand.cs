@@ -10,6 +10,9 @@ using lanvevio.BL;
 using lanvevio.Domain;
 using WmsStub;
 
+// The tests share GConfig and the open forms, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace lanvevio.Tests
 {
     /// <summary>
