@@ -371,9 +371,9 @@ namespace lanvevio.Control.CheckLocationInfo
 
         private void txtbar_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Flag blocks a nested key press from starting a second lookup while one is still
-            // running. It is cleared again at the end of the handler.
-            if (Flag == 1) return;
+            // Only Enter (the end of a scan) starts a lookup. Flag blocks a nested Enter from
+            // starting a second lookup while one is still running; it is cleared at the end.
+            if (Flag == 1 || e.KeyCode != Keys.Enter) return;
             Flag = 1;
             String bar = this.txtbar.Text.Trim();
             // The field is emptied and refocused straight away so the next scan starts on a blank
