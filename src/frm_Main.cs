@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using lanvevio.BaseUI;
 using lanvevio.Control;
@@ -11,6 +12,11 @@ using lanvevio.Control.Replenish;
 using lanvevio.Control.ReviewBox;
 using lanvevio.Control.SN;
 using lanvevio.Control.Shelves;
+using lanvevio.Control.Wave;
+using lanvevio.Core;
+using lanvevio.Sdk;
+using lanvevio.Sdk.ReqModel;
+using lanvevio.Sdk.RspModel;
 
 namespace lanvevio
 {
@@ -56,11 +62,79 @@ namespace lanvevio
         }
 
         /// <summary>
-        /// 波次复核: the wave issue fills this in.
+        /// 波次复核: a plain screen that asks for the wave number, fetches the wave's items and
+        /// opens frmWaveItem with them; an unknown wave shows the server's message.
         /// </summary>
         private Form OpenWave()
         {
-            return null;
+            Form frm = new Form();
+            FrmNav nav = new FrmNav();
+            Label label = new Label();
+            TextBox txtWaveNo = new TextBox();
+            Button back = new Button();
+            Button ok = new Button();
+            nav.BackColor = Color.FromArgb(192, 192, 255);
+            nav.Font = new Font("宋体", 9F, FontStyle.Regular);
+            nav.Location = new Point(0, 0);
+            nav.LoginUser = frmNav1.LoginUser;
+            nav.NavTitle = "波次复核>扫描波次号";
+            nav.Size = new Size(240, 20);
+            label.BackColor = Color.White;
+            label.Font = new Font("宋体", 12F, FontStyle.Bold);
+            label.Location = new Point(3, 41);
+            label.Size = new Size(234, 24);
+            label.Text = "扫波次号：";
+            label.TextAlign = ContentAlignment.TopCenter;
+            txtWaveNo.Font = new Font("Tahoma", 12F, FontStyle.Regular);
+            txtWaveNo.Location = new Point(4, 65);
+            txtWaveNo.Size = new Size(233, 26);
+            back.BackColor = Color.White;
+            back.Location = new Point(4, 280);
+            back.Size = new Size(85, 35);
+            back.Text = "返回&ESC";
+            ok.BackColor = Color.White;
+            ok.Location = new Point(151, 280);
+            ok.Size = new Size(85, 35);
+            ok.Text = "确定&F3";
+            Action find = () =>
+            {
+                string waveNo = txtWaveNo.Text.Trim();
+                ResWaveItemResult res = new YFClient().Execute<ResWaveItemResult>(new ReqGetWaveItem
+                {
+                    BillNo = waveNo,
+                    CompanyId = BL.GConfig.CompanyId,
+                    ReqTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                    Sign = ""
+                }, "/wms/Wave/GetWaveItem", "post");
+                if (res.IsSuccess() && res.ResultData != null)
+                    new frmWaveItem(res.ResultData.ToList(), waveNo).ShowDialog();
+                else
+                    YFMessage.ShowMessage("波次复核", res.Msg);
+                txtWaveNo.Text = "";
+                txtWaveNo.Focus();
+            };
+            txtWaveNo.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) find(); };
+            back.Click += (s, e) => frm.Close();
+            ok.Click += (s, e) => find();
+            frm.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Escape)
+                {
+                    e.Handled = true;
+                    frm.Close();
+                }
+                else if (e.KeyCode == Keys.F3)
+                {
+                    e.Handled = true;
+                    find();
+                }
+            };
+            frm.ClientSize = new Size(240, 320);
+            frm.Controls.AddRange(new System.Windows.Forms.Control[] { nav, label, txtWaveNo, back, ok });
+            frm.KeyPreview = true;
+            frm.Text = "波次复核";
+            frm.WindowState = FormWindowState.Maximized;
+            return frm;
         }
 
         private void btnBack_Click(object sender, EventArgs e)

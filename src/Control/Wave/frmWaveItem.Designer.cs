@@ -276,6 +276,7 @@ namespace lanvevio.Control.Wave
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "frmWaveItem";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.KeyPreview = true;
             this.Load += new System.EventHandler(this.frmWaveItem_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmWaveItem_KeyDown);
             this.panel1.ResumeLayout(false);

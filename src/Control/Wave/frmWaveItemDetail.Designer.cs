@@ -259,6 +259,7 @@ namespace lanvevio.Control.Wave
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "frmWaveItemDetail";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.KeyPreview = true;
             this.Load += new System.EventHandler(this.frmWaveItemDetail_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmWaveItemDetail_KeyDown);
             this.panel1.ResumeLayout(false);
