@@ -1,7 +1,9 @@
 // Stand-in for the warehouse server: answers every path the client posts to from a data file.
 // A path's entry may hold Rows (the reply carries data: the rows that match the request, or,
-// with "Single": true, the first match) and Msg. A row matches when every field it shares with
-// the request, and that is not empty in the request, is equal, ignoring case.
+// with "Single": true, the first match) and Msg. When nothing matches, a Single path, or one
+// marked "Required": true, answers Code "1" with a message naming what was not found. A row
+// matches when every field it shares with the request, and that is not empty in the request, is
+// equal, ignoring case.
 using System;
 using System.IO;
 using System.Linq;
@@ -65,13 +67,10 @@ namespace WmsStub
             if (rows == null)
                 return res;
             var found = rows.OfType<JObject>().Where(row => Matches(row, req)).ToList();
-            if (entry.Value<bool?>("Single") != true)
+            bool single = entry.Value<bool?>("Single") == true;
+            if (found.Count > 0 || !(single || entry.Value<bool?>("Required") == true))
             {
-                res["ResultData"] = new JArray(found);
-            }
-            else if (found.Count > 0)
-            {
-                res["ResultData"] = found[0];
+                res["ResultData"] = single ? (JToken)found[0] : new JArray(found);
             }
             else
             {
