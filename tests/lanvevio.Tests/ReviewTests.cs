@@ -52,20 +52,15 @@ namespace lanvevio.Tests
         }
 
         [Fact]
-        public void A_box_the_server_refuses_shows_the_code_and_the_message_and_opens_nothing()
+        public void An_unknown_box_shows_the_code_and_the_servers_message_and_opens_nothing()
         {
-            // The stand-in answers every list path with success, so the refusal comes from a
-            // server that does not answer.
             Stand.SignIn();
-            BL.GConfig.ServerUrl = "http://127.0.0.1:" + Stand.FreePort();
             using (var review = new frm_ReviewBox())
             {
                 review.Show();
                 Scan(review, "txtBoxCode", "BX999");
-                Stand.SignIn();
                 string msg = Stand.Field<Label>(review, "LabMsg").Text;
-                Assert.StartsWith("[BX999]:", msg);
-                Assert.True(msg.Length > "[BX999]:".Length);
+                Assert.Equal("[BX999]:未找到BoxCode=BX999", msg);
                 Assert.Equal("BX999", Stand.Field<TextBox>(review, "txtBoxCode").Text);
                 Assert.Empty(Stand.Open<frm_ReviewDetails>());
             }
