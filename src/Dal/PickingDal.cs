@@ -33,6 +33,14 @@ namespace lanvevio.Dal
             return taskSdk.Execute<ResVoidResult>(req, "/wms/PickingTask/PrintPickLabSuccess", "post");
         }
 
+        /// <summary>
+        /// 绑定拣货箱
+        /// </summary>
+        public static ResBindBox BindBox(ReqBindBox req)
+        {
+            return taskSdk.Execute<ResBindBox>(req, "/wms/PickingTask/BindBox", "post");
+        }
+
         public static ResPickingDetail GetBoxItem(ReqGetBoxInfo req)
         {
             return taskSdk.Execute<ResPickingDetail>(req, "/wms/PickingTask/GetBoxItems", "post");

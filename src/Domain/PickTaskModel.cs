@@ -6,5 +6,6 @@ namespace lanvevio.Domain
         public string SizeId { get; set; }
         public string PickingNo { get; set; }
         public string BillNo { get; set; }
+        public string PickId { get; set; }
     }
 }

@@ -52,13 +52,13 @@ namespace lanvevio.Control.Picking
         private void InitFrm()
         {
             ResGetPickingCount res = LoadData();
-            // Total is the sum of all area counts, including areas with zero tasks.
-            labTotalCount.Text = res.ResultData.Sum(p => p.TaskCount).ToString();
             if (!res.IsSuccess())
             {
                 YFMessage.ShowMessage("提示", res.Msg);
                 return;
             }
+            // Total is the sum of all area counts, including areas with zero tasks.
+            labTotalCount.Text = res.ResultData.Sum(p => p.TaskCount).ToString();
             List<PickingCount> CKS = res.ResultData.ToList();
             CreateTaskButton(CKS);
         }
