@@ -1,4 +1,5 @@
-// Stand-in for the label printer: a TCP listener that appends every byte it receives to a file.
+// Stand-in for the label printer: a TCP listener that appends every byte it receives to a file,
+// one connection after another, so pages land in the order they were sent.
 using System;
 using System.IO;
 using System.Net;
@@ -32,7 +33,7 @@ namespace WmsStub
             {
                 TcpClient c;
                 try { c = listener.AcceptTcpClient(); } catch (Exception) { return; }
-                new Thread(() => Receive(c)) { IsBackground = true }.Start();
+                Receive(c);
             }
         }
 
