@@ -98,6 +98,7 @@ namespace lanvevio.Control.Receipt
             // 
             // cbbDeptId
             // 
+            this.cbbDeptId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbbDeptId.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
             this.cbbDeptId.Location = new System.Drawing.Point(68, 75);
             this.cbbDeptId.Name = "cbbDeptId";
@@ -190,6 +191,7 @@ namespace lanvevio.Control.Receipt
             // 
             // cbbOrderSource
             // 
+            this.cbbOrderSource.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbbOrderSource.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
             this.cbbOrderSource.Location = new System.Drawing.Point(68, 102);
             this.cbbOrderSource.Name = "cbbOrderSource";
@@ -251,6 +253,7 @@ namespace lanvevio.Control.Receipt
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.frmNav1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.KeyPreview = true;
             this.Location = new System.Drawing.Point(0, 0);
             this.MinimizeBox = false;
             this.Name = "POReceipt";
