@@ -164,7 +164,7 @@ namespace lanvevio.Tests
             {
                 PODetail frm = new PODetail(new Sdk.RspModel.ResPmsOrder { CompanyId = "C001", SupplierId = "SP01" });
                 frm.Show();
-                Assert.Equal(new[] { "采购单不存在" }, Stand.Run(() => Scan(frm, "txtOrderNo", "PO999")));
+                Assert.Equal(new[] { "未找到OrderNo=PO999" }, Stand.Run(() => Scan(frm, "txtOrderNo", "PO999")));
                 Assert.Empty(Stand.Field<ListView>(frm, "listDetail").Items);
                 Assert.Empty(Stand.Run(() => Scan(frm, "txtOrderNo", "PO20240001")));
                 Assert.Equal(new[] { "请您先输入收货数量！" }, Stand.Run(() => Stand.Key(frm, Keys.F3)));
