@@ -1,6 +1,9 @@
 namespace lanvevio.Domain
 {
-    public class LocationItemModel
+    /// <summary>
+    /// One item held at a location, as GetCheckLocation returns it: the stock record of LocationItem.
+    /// </summary>
+    public class LocationItemModel : LocationItem
     {
     }
 }
