@@ -8,7 +8,6 @@ using Xunit;
 namespace lanvevio.Tests
 {
     // Both classes read the server stand-in's output, so they run one after the other.
-    [Collection("Server output")]
     public class CheckLocationTests
     {
         private static void WithScreen(Action<frm_CheckLocation> job)

@@ -11,15 +11,6 @@ using Xunit;
 
 namespace lanvevio.Tests
 {
-    /// <summary>
-    /// Runs alone, after the parallel tests: the menu test closes every form it did not open.
-    /// </summary>
-    [CollectionDefinition("CheckStock", DisableParallelization = true)]
-    public class CheckStockCollection
-    {
-    }
-
-    [Collection("CheckStock")]
     public class CheckStockTests
     {
         /// <summary>

@@ -12,14 +12,6 @@ using Xunit;
 
 namespace lanvevio.Tests
 {
-    /// <summary>
-    /// Runs apart from the other classes: they open and close forms of their own, and the
-    /// screens here are found among Application.OpenForms.
-    /// </summary>
-    [CollectionDefinition("Picking", DisableParallelization = true)]
-    public class PickingCollection { }
-
-    [Collection("Picking")]
     public class PickingTests
     {
         static string Labels(int from, int to)

@@ -8,7 +8,6 @@ using Xunit;
 
 namespace lanvevio.Tests
 {
-    [Collection("Replenish and putaway")]
     public class ReplenishTests
     {
         /// <summary>

@@ -8,16 +8,6 @@ using Xunit;
 
 namespace lanvevio.Tests
 {
-    /// <summary>
-    /// These tests drive dialogs through Application.OpenForms and point GConfig at a server
-    /// that does not answer, so they run after the parallel tests, one at a time.
-    /// </summary>
-    [CollectionDefinition("Review", DisableParallelization = true)]
-    public class ReviewCollection
-    {
-    }
-
-    [Collection("Review")]
     public class ReviewTests
     {
         private static void Scan(Form f, string box, string code)

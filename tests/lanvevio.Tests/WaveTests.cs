@@ -9,7 +9,6 @@ using Xunit;
 
 namespace lanvevio.Tests
 {
-    [Collection("Review")]
     public class WaveTests
     {
         [Fact]
