@@ -110,7 +110,7 @@ namespace lanvevio.Control.Picking
                 //判断任务是否领取成功
                 if (isOk)
                 {
-                    TransPage();
+                    TransPage(this);
                 }
                 else
                 {
@@ -185,9 +185,9 @@ namespace lanvevio.Control.Picking
         /// <summary>
         /// TaskType 1 opens label printing and 0 opens box binding. For 2, an empty or "-1" SizeId
         /// means label printing, otherwise box binding. Any other value opens nothing and leaves
-        /// this form open.
+        /// the current form open. frm_PickingTaskGet_mu opens its next screen through this too.
         /// </summary>
-        private void TransPage()
+        internal static void TransPage(Form current)
         {
             var PModel = GConfig.CurrentTaskModel;
             var fclIsConfirm = GConfig.CurrentTask.ResultData.FCL_CHECK;
@@ -197,7 +197,7 @@ namespace lanvevio.Control.Picking
             {
                 var frm = new frm_PrintFCLLabel();
                 frm.Show();
-                this.Close();
+                current.Close();
                 return;
             }
             //否则跳到装箱
@@ -205,7 +205,7 @@ namespace lanvevio.Control.Picking
             {
                 var frm = new frm_BindBox(PModel);
                 frm.Show();
-                this.Close();
+                current.Close();
                 return;
             }
             else if (PModel.TaskType == 2)
@@ -215,14 +215,14 @@ namespace lanvevio.Control.Picking
                 {
                     var frm = new frm_PrintFCLLabel();
                     frm.Show();
-                    this.Close();
+                    current.Close();
                     return;
                 }
                 else
                 {
                     var frm = new frm_BindBox(PModel);
                     frm.Show();
-                    this.Close();
+                    current.Close();
                     return;
                 }
 

@@ -63,7 +63,7 @@ namespace lanvevio.Control.Picking
             {
                 if (GetTask())
                 {
-                    TransPage();
+                    frm_PickingTaskGet_ABC.TransPage(this);
                     return;
                 }
             }
@@ -100,24 +100,6 @@ namespace lanvevio.Control.Picking
             GConfig.CurrentTaskModel = res.ResultData.TaskMode;
             GConfig.CurrentTask = res;
             return true;
-        }
-
-        /// <summary>
-        /// The same next screen as frm_PickingTaskGet_ABC: 1 prints labels, 0 binds a box, 2 prints
-        /// when SizeId is empty or "-1" and binds otherwise.
-        /// </summary>
-        private void TransPage()
-        {
-            var PModel = GConfig.CurrentTaskModel;
-            Form frm;
-            if (PModel.TaskType == 1 || (PModel.TaskType == 2 && (string.IsNullOrEmpty(PModel.SizeId) || PModel.SizeId == "-1")))
-                frm = new frm_PrintFCLLabel();
-            else if (PModel.TaskType == 0 || PModel.TaskType == 2)
-                frm = new frm_BindBox(PModel);
-            else
-                return;
-            frm.Show();
-            this.Close();
         }
 
         private void btn_back_Click(object sender, EventArgs e)
