@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using lanvevio.Control.CheckLocationInfo;
@@ -7,7 +6,6 @@ using Xunit;
 
 namespace lanvevio.Tests
 {
-    // Both classes read the server stand-in's output, so they run one after the other.
     public class CheckLocationTests
     {
         private static void WithScreen(Action<frm_CheckLocation> job)
@@ -31,17 +29,6 @@ namespace lanvevio.Tests
         private static string Text(frm_CheckLocation f, string name)
         {
             return Stand.Field<System.Windows.Forms.Control>(f, name).Text;
-        }
-
-        /// <summary>What the server stand-in prints while the action runs.</summary>
-        private static string Served(Action action)
-        {
-            var w = new StringWriter();
-            TextWriter old = Console.Out;
-            Console.SetOut(TextWriter.Synchronized(w));
-            try { action(); }
-            finally { Console.SetOut(old); }
-            return w.ToString();
         }
 
         private static void Scan(frm_CheckLocation f, string location)
@@ -75,8 +62,8 @@ namespace lanvevio.Tests
                 Stand.Field<NumericUpDown>(f, "numPickNum").Value = 5;
                 Stand.Field<NumericUpDown>(f, "numPutNum").Value = 7;
                 Stand.Field<CheckBox>(f, "chkLock").Checked = false;
-                string saved = Served(() => Assert.Empty(Stand.Run(() => Stand.Key(f, Keys.F3))));
-                Assert.Contains("/wms/Warehouse/SaveLocationCheck {\"LocationId\":\"L3\",\"LocationNo\":\"B-02-01\",\"WarehouseId\":\"W001\",\"PickOrder\":5,\"PutWayOrder\":7,\"IsLock\":0", saved);
+                string saved = Assert.Single(Stand.Sent("/wms/Warehouse/SaveLocationCheck", () => Assert.Empty(Stand.Run(() => Stand.Key(f, Keys.F3)))));
+                Assert.StartsWith("{\"LocationId\":\"L3\",\"LocationNo\":\"B-02-01\",\"WarehouseId\":\"W001\",\"PickOrder\":5,\"PutWayOrder\":7,\"IsLock\":0", saved);
                 Assert.Equal("B-02-01", Text(f, "labprvLocationNo"));
                 Assert.Equal("B区", Text(f, "labPrvReg"));
                 Assert.Equal("5", Text(f, "labPrvPickOrder"));
@@ -85,7 +72,7 @@ namespace lanvevio.Tests
                 Assert.Equal(0, Stand.Field<NumericUpDown>(f, "numPickNum").Value);
 
                 // With the current side cleared there is nothing to save.
-                Assert.DoesNotContain("SaveLocationCheck", Served(() => Stand.Key(f, Keys.F3)));
+                Assert.Empty(Stand.Sent("/wms/Warehouse/SaveLocationCheck", () => Stand.Key(f, Keys.F3)));
             });
         }
 

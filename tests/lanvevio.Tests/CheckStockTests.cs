@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -66,10 +65,7 @@ namespace lanvevio.Tests
         {
             var scan = OpenScan();
             var count = Stand.Field<Label>(scan, "labCount");
-            var output = new StringWriter();
-            TextWriter was = Console.Out;
-            Console.SetOut(output);
-            try
+            var saved = Stand.Sent("/wms/ImsCheck/SaveDetail", () =>
             {
                 Assert.Equal("1/3", count.Text);
                 Assert.Equal("A-01-01：盘点完成", Scan(scan, "A-01-01", CountAll));
@@ -77,9 +73,7 @@ namespace lanvevio.Tests
                 Assert.Equal("a-01-02：盘点完成", Scan(scan, "a-01-02", CountAll));
                 Assert.Equal("3/3", count.Text);
                 Assert.Equal("A01通道货位盘点全部完成！如不需要修改盘点信息请返回任务领取页面", Scan(scan, "A-01-03", CountAll));
-            }
-            finally { Console.SetOut(was); }
-            var saved = output.ToString().Split('\n').Where(l => l.StartsWith("/wms/ImsCheck/SaveDetail")).ToList();
+            });
             Assert.Equal(5, saved.Count);
             Assert.All(saved, l => Assert.Matches("\"CheckPointId\":\"P001\",\"CheckNo\":\"T001\".*\"CheckQty\":7", l));
             Assert.Equal(new[] { "I1", "I2", "I3", "I2", "I4" }, saved.Select(l => Regex.Match(l, "\"ItemId\":\"(\\w+)\"").Groups[1].Value));

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using lanvevio.Control.Receipt;
 using Newtonsoft.Json.Linq;
@@ -12,23 +10,6 @@ namespace lanvevio.Tests
 {
     public class ReceiptTests
     {
-        /// <summary>
-        /// Keeps what the server stand-in prints (one line per request) while passing it on.
-        /// </summary>
-        private class Tee : TextWriter
-        {
-            public readonly TextWriter Inner;
-            public readonly StringBuilder Seen = new StringBuilder();
-            public Tee(TextWriter inner) { Inner = inner; }
-            public override Encoding Encoding { get { return Inner.Encoding; } }
-            public override void Write(char value) { lock (Seen) Seen.Append(value); Inner.Write(value); }
-            public List<string> Requests(string path)
-            {
-                lock (Seen)
-                    return Seen.ToString().Split('\n').Where(l => l.StartsWith(path + " ")).Select(l => l.Substring(path.Length + 1)).ToList();
-            }
-        }
-
         private static POReceipt OpenReceipt()
         {
             Stand.SignIn();
@@ -53,51 +34,44 @@ namespace lanvevio.Tests
         public void A_receipt_goes_from_the_menu_through_PODetail_to_the_server_with_its_header_and_lines()
         {
             Stand.SignIn();
-            Tee tee = new Tee(Console.Out);
-            Console.SetOut(tee);
-            try
+            List<string> saves, unlocks;
+            using (var menu = new frm_Main())
             {
-                using (var menu = new frm_Main())
+                menu.Show();
+                menu.Controls.OfType<Button>().First(b => b.Text == "收货").PerformClick();
+                POReceipt frm = Stand.Open<POReceipt>().Cast<POReceipt>().Single();
+                Stand.Field<TextBox>(frm, "txtDeliveryNo").Text = "DN001";
+                Stand.Field<TextBox>(frm, "txtPostFee").Text = "12.5";
+                Stand.Field<ComboBox>(frm, "cbbDeptId").SelectedIndex = 2;
+                Stand.Field<ComboBox>(frm, "cbbOrderSource").SelectedIndex = 1;
+                Assert.Empty(FindSupplier(frm, "GYS001"));
+
+                string success = null;
+                List<string> messages = null;
+                saves = Stand.Sent("/wms/PmsOrder/SavePmsStock", () => messages = Stand.Run(() => Stand.Key(frm, Keys.F3), d =>
                 {
-                    menu.Show();
-                    menu.Controls.OfType<Button>().First(b => b.Text == "收货").PerformClick();
-                    POReceipt frm = Stand.Open<POReceipt>().Cast<POReceipt>().Single();
-                    Stand.Field<TextBox>(frm, "txtDeliveryNo").Text = "DN001";
-                    Stand.Field<TextBox>(frm, "txtPostFee").Text = "12.5";
-                    Stand.Field<ComboBox>(frm, "cbbDeptId").SelectedIndex = 2;
-                    Stand.Field<ComboBox>(frm, "cbbOrderSource").SelectedIndex = 1;
-                    Assert.Empty(FindSupplier(frm, "GYS001"));
-
-                    string success = null;
-                    var messages = Stand.Run(() => Stand.Key(frm, Keys.F3), d =>
+                    if (d is ReceiveSuccess)
                     {
-                        if (d is ReceiveSuccess)
-                        {
-                            success = Stand.Field<Label>(d, "labMessage").Text;
-                            d.Close();
-                            return;
-                        }
-                        d.BeginInvoke((Action)(() =>
-                        {
-                            Scan(d, "txtOrderNo", "PO20240001");
-                            Scan(d, "txtQty", "5");
-                            Scan(d, "txtQty", "8");
-                            Stand.Key(d, Keys.F3);
-                        }));
-                    });
-                    Assert.Empty(messages);
-                    Assert.Equal("收货成功，入库单号:PO20240001", success);
-                    Assert.Empty(Stand.Open<PODetail>());
+                        success = Stand.Field<Label>(d, "labMessage").Text;
+                        d.Close();
+                        return;
+                    }
+                    d.BeginInvoke((Action)(() =>
+                    {
+                        Scan(d, "txtOrderNo", "PO20240001");
+                        Scan(d, "txtQty", "5");
+                        Scan(d, "txtQty", "8");
+                        Stand.Key(d, Keys.F3);
+                    }));
+                }));
+                Assert.Empty(messages);
+                Assert.Equal("收货成功，入库单号:PO20240001", success);
+                Assert.Empty(Stand.Open<PODetail>());
 
-                    Stand.Key(frm, Keys.Escape);
-                    Assert.True(frm.IsDisposed);
-                }
+                unlocks = Stand.Sent("/wms/PmsOrder/UnlockDetail", () => Stand.Key(frm, Keys.Escape));
+                Assert.True(frm.IsDisposed);
             }
-            finally
-            {
-                Console.SetOut(tee.Inner);
-            }
-            JObject saved = JObject.Parse(tee.Requests("/wms/PmsOrder/SavePmsStock").Single());
+            JObject saved = JObject.Parse(saves.Single());
             Assert.Equal("PO20240001", (string)saved["PmsOrderNo"]);
             Assert.Equal("SP01", (string)saved["SupplierId"]);
             Assert.Equal("DN001", (string)saved["DeliveryNo"]);
@@ -108,7 +82,7 @@ namespace lanvevio.Tests
             Assert.Equal("U001", (string)saved["OperaotrId"]);
             Assert.Equal(new[] { "I01:5:PO1", "I02:8:PO1" },
                 saved["details"].Select(l => l["ItemId"] + ":" + (decimal)l["ReceiveQty"] + ":" + l["PmsOrderId"]).ToArray());
-            Assert.Single(tee.Requests("/wms/PmsOrder/UnlockDetail"));
+            Assert.Single(unlocks);
         }
 
         [Fact]
@@ -158,9 +132,7 @@ namespace lanvevio.Tests
         public void PODetail_shows_the_servers_message_for_an_unknown_order_and_refuses_to_save_nothing()
         {
             Stand.SignIn();
-            Tee tee = new Tee(Console.Out);
-            Console.SetOut(tee);
-            try
+            var saves = Stand.Sent("/wms/PmsOrder/SavePmsStock", () =>
             {
                 PODetail frm = new PODetail(new Sdk.RspModel.ResPmsOrder { CompanyId = "C001", SupplierId = "SP01" });
                 frm.Show();
@@ -170,12 +142,8 @@ namespace lanvevio.Tests
                 Assert.Equal(new[] { "请您先输入收货数量！" }, Stand.Run(() => Stand.Key(frm, Keys.F3)));
                 Assert.False(frm.IsDisposed);
                 frm.Close();
-            }
-            finally
-            {
-                Console.SetOut(tee.Inner);
-            }
-            Assert.Empty(tee.Requests("/wms/PmsOrder/SavePmsStock"));
+            });
+            Assert.Empty(saves);
         }
     }
 }

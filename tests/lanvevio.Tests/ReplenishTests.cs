@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using lanvevio.Control.Replenish;
@@ -10,19 +9,6 @@ namespace lanvevio.Tests
 {
     public class ReplenishTests
     {
-        /// <summary>
-        /// Runs action and returns the requests the server stand-in printed for the given path.
-        /// </summary>
-        internal static List<string> Sent(string path, Action action)
-        {
-            TextWriter old = Console.Out;
-            StringWriter w = new StringWriter();
-            Console.SetOut(w);
-            try { action(); }
-            finally { Console.SetOut(old); }
-            return w.ToString().Split('\n').Where(l => l.StartsWith(path + " ")).ToList();
-        }
-
         /// <summary>
         /// Types a scan into a text box and presses Enter on it.
         /// </summary>
@@ -44,7 +30,7 @@ namespace lanvevio.Tests
             var frm = (frm_Replenish)Stand.Open<frm_Replenish>().Single();
             Assert.True(main.IsDisposed);
 
-            var sent = Sent("/wms/Replenish/ReplenishPutWay", () =>
+            var sent = Stand.Sent("/wms/Replenish/ReplenishPutWay", () =>
             {
                 Assert.Empty(Scan(frm, "txtBox", "10001"));
                 Assert.Equal("A-01-01", Stand.Field<Label>(frm, "labTarget").Text);
@@ -68,7 +54,7 @@ namespace lanvevio.Tests
             Stand.SignIn();
             var frm = new frm_Replenish();
             frm.Show();
-            var sent = Sent("/wms/Replenish/ReplenishPutWay", () =>
+            var sent = Stand.Sent("/wms/Replenish/ReplenishPutWay", () =>
             {
                 Assert.Equal(new[] { "未找到BoxBillNo=99999" }, Scan(frm, "txtBox", "99999"));
                 Assert.Equal("", Stand.Field<Label>(frm, "labItemName").Text);

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using lanvevio.Control.SN;
@@ -7,7 +6,6 @@ using Xunit;
 
 namespace lanvevio.Tests
 {
-    // Both classes read the server stand-in's output, so they run one after the other.
     public class SerialNoTests
     {
         private static void WithScreen(Action<SnInputForm> job)
@@ -35,15 +33,10 @@ namespace lanvevio.Tests
             Stand.Call(txt, "OnKeyDown", new KeyEventArgs(Keys.Enter));
         }
 
-        /// <summary>Presses F3 and returns what the server stand-in prints meanwhile.</summary>
-        private static string Save(SnInputForm f)
+        /// <summary>Presses F3 and returns the SaveSN requests the server stand-in got.</summary>
+        private static System.Collections.Generic.List<string> Save(SnInputForm f)
         {
-            var w = new StringWriter();
-            TextWriter old = Console.Out;
-            Console.SetOut(TextWriter.Synchronized(w));
-            try { Stand.Key(f, Keys.F3); }
-            finally { Console.SetOut(old); }
-            return w.ToString();
+            return Stand.Sent("/wms/SerialNo/SaveSN", () => Stand.Key(f, Keys.F3));
         }
 
         [Fact]
@@ -57,8 +50,8 @@ namespace lanvevio.Tests
                 Assert.Equal("XL", Text(f, "labItemspace"));
 
                 Stand.Field<TextBox>(f, "txtSN").Text = "SN20240001";
-                string served = Save(f);
-                Assert.Contains("/wms/SerialNo/SaveSN {\"BoxBillNum\":100001,\"SerialNo\":\"SN20240001\"", served);
+                string served = Assert.Single(Save(f));
+                Assert.StartsWith("{\"BoxBillNum\":100001,\"SerialNo\":\"SN20240001\"", served);
                 Assert.Equal("保存成功", Text(f, "labMsg"));
                 Assert.Equal("", Text(f, "txtSN"));
                 Assert.Equal("", Text(f, "txtBoxNum"));
@@ -71,12 +64,12 @@ namespace lanvevio.Tests
             WithScreen(f =>
             {
                 Stand.Field<TextBox>(f, "txtSN").Text = "SN1";
-                Assert.DoesNotContain("SaveSN", Save(f));
+                Assert.Empty(Save(f));
                 Assert.Equal("请先扫描箱码", Text(f, "labMsg"));
 
                 Stand.Field<TextBox>(f, "txtSN").Text = "";
                 ScanBox(f, "100002");
-                Assert.DoesNotContain("SaveSN", Save(f));
+                Assert.Empty(Save(f));
                 Assert.Equal("请扫描序列号", Text(f, "labMsg"));
             });
         }
@@ -92,7 +85,7 @@ namespace lanvevio.Tests
                 Assert.Equal("", Text(f, "labItemName"));
 
                 Stand.Field<TextBox>(f, "txtSN").Text = "SN2";
-                Assert.DoesNotContain("SaveSN", Save(f));
+                Assert.Empty(Save(f));
                 Assert.Equal("请先扫描箱码", Text(f, "labMsg"));
             });
         }

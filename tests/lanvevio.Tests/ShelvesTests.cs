@@ -17,14 +17,14 @@ namespace lanvevio.Tests
             var info = new ShelvesTaskInfo();
             Assert.Empty(Stand.Run(() => info.Show()));
             Assert.Equal(2, Stand.Field<ListView>(info, "listStock").Items.Count);
-            Assert.Single(ReplenishTests.Sent("/wms/Shelves/GetToBeShelvesOrders", () => Assert.Empty(Stand.Run(() => Stand.Key(info, Keys.F4)))));
+            Assert.Single(Stand.Sent("/wms/Shelves/GetToBeShelvesOrders", () => Assert.Empty(Stand.Run(() => Stand.Key(info, Keys.F4)))));
             Assert.Empty(Stand.Run(() => Stand.Key(info, Keys.F3)));
             var frm = (ScanPutWayLocation)Stand.Open<ScanPutWayLocation>().Single();
             Assert.Equal("RK0001", Stand.Field<Label>(frm, "labBillNo").Text);
             Assert.Equal("采购入库", Stand.Field<Label>(frm, "labBillType").Text);
             Assert.Equal(2, Stand.Field<ListView>(frm, "listDetail").Items.Count);
 
-            var sent = ReplenishTests.Sent("/wms/Shelves/SaveShelves", () =>
+            var sent = Stand.Sent("/wms/Shelves/SaveShelves", () =>
             {
                 Assert.Empty(ReplenishTests.Scan(frm, "txtLocation", "A-01-01"));
                 Assert.Empty(Stand.Run(() => Stand.Key(frm, Keys.F3)));
@@ -54,7 +54,7 @@ namespace lanvevio.Tests
             var frm = new ScanPutWayLocation(lines, "RK0001", "采购入库", "PW0001");
             frm.Show();
             var qty = Stand.Field<YFNumberBox>(frm, "txtQty");
-            var sent = ReplenishTests.Sent("/wms/Shelves/SaveShelves", () =>
+            var sent = Stand.Sent("/wms/Shelves/SaveShelves", () =>
             {
                 ReplenishTests.Scan(frm, "txtLocation", "A-01-01");
                 qty.Text = "11";

@@ -94,6 +94,20 @@ namespace lanvevio.Tests
         }
 
         /// <summary>
+        /// Runs action and returns the requests the server stand-in printed meanwhile for the
+        /// given path, each as its JSON.
+        /// </summary>
+        public static List<string> Sent(string path, Action action)
+        {
+            TextWriter old = Console.Out;
+            StringWriter w = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(w));
+            try { action(); }
+            finally { Console.SetOut(old); }
+            return w.ToString().Split('\n').Where(l => l.StartsWith(path + " ")).Select(l => l.Substring(path.Length + 1).TrimEnd('\r')).ToList();
+        }
+
+        /// <summary>
         /// Reads a private field of a form, such as one of its controls.
         /// </summary>
         public static T Field<T>(object o, string name)
