@@ -79,6 +79,7 @@ namespace lanvevio
             nav.LoginUser = frmNav1.LoginUser;
             nav.NavTitle = "波次复核>扫描波次号";
             nav.Size = new Size(240, 20);
+            nav.TabStop = false;
             label.BackColor = Color.White;
             label.Font = new Font("宋体", 12F, FontStyle.Bold);
             label.Location = new Point(3, 41);
@@ -99,6 +100,7 @@ namespace lanvevio
             Action find = () =>
             {
                 string waveNo = txtWaveNo.Text.Trim();
+                if (string.IsNullOrEmpty(waveNo)) return;
                 ResWaveItemResult res = new YFClient().Execute<ResWaveItemResult>(new ReqGetWaveItem
                 {
                     BillNo = waveNo,

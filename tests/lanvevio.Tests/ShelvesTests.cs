@@ -11,7 +11,7 @@ namespace lanvevio.Tests
     public class ShelvesTests
     {
         [Fact]
-        public void Both_lines_of_an_order_are_put_away_from_ShelvesTaskInfos_F3()
+        public void Both_lines_of_an_order_are_put_away_from_ShelvesTaskInfos_F3_a_part_leaving_the_rest_on_its_line()
         {
             Stand.SignIn();
             var info = new ShelvesTaskInfo();
@@ -32,12 +32,21 @@ namespace lanvevio.Tests
                 Assert.Empty(ReplenishTests.Scan(frm, "txtLocation", "A-01-09"));
                 Stand.Field<YFNumberBox>(frm, "txtQty").Text = "4";
                 Assert.Empty(Stand.Run(() => Stand.Key(frm, Keys.F3)));
+                // The remaining 1 stays on the line, to go to another location.
+                Assert.Equal("A-01-02", Stand.Field<Label>(frm, "labSuggest").Text);
+                Assert.Equal(1, Stand.Field<YFNumberBox>(frm, "txtQty").Value);
+                Assert.Equal("1", Stand.Field<ListView>(frm, "listDetail").Items[1].SubItems[1].Text);
+                Assert.NotEqual("本单已全部上架完成", Stand.Field<Label>(frm, "labMsg").Text);
+                Assert.Empty(ReplenishTests.Scan(frm, "txtLocation", "A-01-08"));
+                Assert.Empty(Stand.Run(() => Stand.Key(frm, Keys.F3)));
             });
 
-            Assert.Equal(2, sent.Count);
+            Assert.Equal(3, sent.Count);
             Assert.Contains("\"PutawayNo\":\"PW0001\",\"WarehouseId\":\"W001\",\"StockId\":\"S1001\",\"LocationNo\":\"A-01-01\",\"UnitLevel\":\"1\",\"LotNo\":\"L20260101\",\"OperatorId\":\"U001\",\"FlowId\":\"F1\",\"StockQty\":10", sent[0]);
             Assert.Contains("\"StockId\":\"S1002\",\"LocationNo\":\"A-01-09\"", sent[1]);
             Assert.Contains("\"StockQty\":4", sent[1]);
+            Assert.Contains("\"StockId\":\"S1002\",\"LocationNo\":\"A-01-08\"", sent[2]);
+            Assert.Contains("\"StockQty\":1", sent[2]);
             Assert.Equal("本单已全部上架完成", Stand.Field<Label>(frm, "labMsg").Text);
 
             Assert.Empty(Stand.Run(() => Stand.Key(frm, Keys.Escape)));

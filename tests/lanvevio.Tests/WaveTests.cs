@@ -24,7 +24,11 @@ namespace lanvevio.Tests
                 menu.Show();
                 menu.Controls.OfType<Button>().First(b => b.Text == "波次复核").PerformClick();
                 Form ask = Application.OpenForms.Cast<Form>().Single(f => f.Text == "波次复核");
-                ask.Controls.OfType<TextBox>().Single().Text = "WV001";
+                TextBox box = ask.Controls.OfType<TextBox>().Single();
+                // The scan goes to the wave-number box at once; an empty one asks nothing.
+                Assert.Same(box, ask.ActiveControl);
+                Assert.Empty(Stand.Sent("/wms/Wave/GetWaveItem", () => Assert.Empty(Stand.Run(() => Stand.Key(ask, Keys.F3), f => f.Close()))));
+                box.Text = "WV001";
 
                 // Each dialog is driven from the message loop, so the dialogs it opens in turn
                 // are handed on as well.

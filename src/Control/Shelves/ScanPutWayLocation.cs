@@ -13,7 +13,8 @@ using lanvevio.Sdk.RspModel;
 namespace lanvevio.Control.Shelves
 {
     /// <summary>
-    /// 扫描上架库位: puts the order's lines away one after another.
+    /// 扫描上架库位: puts the order's lines away one after another; a line stays current until
+    /// all of its quantity is put away.
     /// </summary>
     public class ScanPutWayLocation : Form
     {
@@ -150,9 +151,14 @@ namespace lanvevio.Control.Shelves
             });
             if (res.IsSuccess())
             {
-                listDetail.Items[current].ForeColor = Color.Gray;
+                d.StockQty -= txtQty.Value;
+                listDetail.Items[current].SubItems[1].Text = d.StockQty.ToString();
                 labMsg.Text = res.Msg;
-                current++;
+                if (d.StockQty <= 0)
+                {
+                    listDetail.Items[current].ForeColor = Color.Gray;
+                    current++;
+                }
                 ShowCurrent();
             }
             else
