@@ -195,9 +195,6 @@ namespace lanvevio.Control.CheckStock
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // Disabled while the request runs, so a repeated F3 or Enter cannot send a second save.
-            if (!btnSave.Enabled) return;
-            btnSave.Enabled = false;
             var req = new ReqCheckDetail();
             req.CompanyId = GConfig.CompanyId;
             req.WarehouseId = GConfig.WarehouseId;
@@ -212,7 +209,6 @@ namespace lanvevio.Control.CheckStock
             req.Sign = "";
             req.Version = "1.0";
             ResVoidResult res = CheckDal.SaveCheckDetail(req);
-            btnSave.Enabled = true;
             if (res.IsSuccess())
             {
                 this.DialogResult = DialogResult.OK;
