@@ -20,7 +20,14 @@ namespace lanvevio.Core
         /// </summary>
         public void Send(string text)
         {
-            byte[] data = Encoding.GetEncoding("GB2312").GetBytes(text);
+            Send(Encoding.GetEncoding("GB2312").GetBytes(text));
+        }
+
+        /// <summary>
+        /// Sends bytes already encoded, such as built printer commands.
+        /// </summary>
+        public void Send(byte[] data)
+        {
             client.GetStream().Write(data, 0, data.Length);
         }
 

@@ -22,14 +22,11 @@ namespace lanvevio.Core
             IPAddress serverIP = System.Net.IPAddress.Parse(ip);
             IPEndPoint point = new IPEndPoint(serverIP, port);
 
+            data = IntermecPrintCommands(barcode);
             DeviceSocket ds = new DeviceSocket();
             ds.Connect(ip, port);
-            ds.Send("1231231");
+            ds.Send(data);
             ds.Disconnect();
-            
-
-
-            data = IntermecPrintCommands();
         }
         /// <summary>
         /// 异步发送回调函数
@@ -47,7 +44,7 @@ namespace lanvevio.Core
         /// 生成Intermec标签打印机指令字节数据；
         /// 使用参考《EasyCoder Pl的用户指南附录A.pdf》
         /// </summary>
-        public byte[] IntermecPrintCommands()
+        public byte[] IntermecPrintCommands(string barcode)
         {
             // The commands go out as one ordered stream: the buffer clear comes first and P1 last,
             // so every field above is in the buffer when printing starts.
@@ -58,8 +55,8 @@ namespace lanvevio.Core
             sb.Append("A250,150,2,4,1,1,N,\"Example 2\"\n");
             sb.Append("A200,200,2,8,2,2,N,\"中文测试\"\n");
 
-            // The label content is fixed sample text, so every call produces the same bytes.
-            sb.Append("B50,60,0,3,2,4,50,B,\"G100102010\"\n");  // 定义条码符号
+            // The text lines are fixed sample text; the barcode is the one given.
+            sb.Append("B50,60,0,3,2,4,50,B,\"" + barcode + "\"\n");  // 定义条码符号
             sb.Append("P1\n"); // 打印1份
             // Encoding.Default follows the device's code page. The Chinese text line only encodes
             // correctly when that code page supports it.

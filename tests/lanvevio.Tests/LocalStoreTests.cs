@@ -119,17 +119,22 @@ namespace lanvevio.Tests
         }
 
         [Fact]
-        public void PrintBarCode_sends_its_text_to_the_printer_the_settings_name()
+        public void PrintBarCode_sends_a_label_with_its_barcode_to_the_printer_the_settings_name()
         {
             // The test's settings name a printer on 127.0.0.1; a printer stand-in listens on their port.
             string outFile = Path.Combine(Path.GetTempPath(), "lanvevio-" + Guid.NewGuid().ToString("N") + ".out");
             PrinterStub printer = new PrinterStub(int.Parse(ConfigurationManager.AppSettings["PrinterPort"]), outFile);
             try
             {
-                new WLanPrint().PrintBarCode("G100102010");
-                for (int i = 0; i < 50 && printer.Received().Length < 7; i++)
+                new WLanPrint().PrintBarCode("BX2026");
+                string got = "";
+                for (int i = 0; i < 50 && !got.EndsWith("P1\n"); i++)
+                {
                     System.Threading.Thread.Sleep(20);
-                Assert.Equal("1231231", Encoding.ASCII.GetString(printer.Received()));
+                    got = Encoding.ASCII.GetString(printer.Received());
+                }
+                Assert.StartsWith("\nN\n", got);
+                Assert.EndsWith("B50,60,0,3,2,4,50,B,\"BX2026\"\nP1\n", got);
             }
             finally { printer.Stop(); }
         }

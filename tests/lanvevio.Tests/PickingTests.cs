@@ -133,7 +133,7 @@ namespace lanvevio.Tests
         }
 
         [Fact]
-        public void A_printer_text_without_one_comma_is_refused_and_nothing_is_sent()
+        public void A_printer_text_without_one_comma_or_with_a_bad_address_is_refused_and_nothing_is_sent()
         {
             Stand.SignIn();
             SetTask(11);
@@ -147,6 +147,33 @@ namespace lanvevio.Tests
                 Assert.Equal("", Stand.Field<TextBox>(print, "txtPrintBar").Text);
                 Assert.False(Stand.Field<Button>(print, "btn_Ok").Enabled);
                 Assert.DoesNotContain("PK2001", Encoding.UTF8.GetString(Stand.Printer.Received().Skip(before).ToArray()));
+
+                // A malformed address fails the print instead of throwing out of the key handler.
+                Scan(print, "txtPrintBar", "abc,9100");
+                Assert.Equal("打印失败!", Stand.Field<Label>(print, "labMessage").Text);
+                Assert.False(Stand.Field<Button>(print, "btn_Ok").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Labels_that_cannot_be_fetched_fail_the_print_in_both_modes_and_the_task_is_not_finished()
+        {
+            Stand.SignIn();
+            SetTask(10);
+            GConfig.CurrentTaskModel.PickingNo = "PK2009";
+            using (var print = new frm_PrintFCLLabel())
+            {
+                print.Show();
+                var finished = Stand.Sent("/wms/PickingTask/PrintPickLabSuccess", () =>
+                {
+                    Scan(print, "txtPrintBar", "127.0.0.1," + Stand.Printer.Port);
+                    Assert.Equal("打印失败!", Stand.Field<Label>(print, "labMessage").Text);
+                    Stand.Call(print, "btnEdit_Click", null, EventArgs.Empty);
+                    Scan(print, "txtPrintBar", "127.0.0.1," + Stand.Printer.Port);
+                    Assert.Equal("打印失败!", Stand.Field<Label>(print, "labMessage").Text);
+                });
+                Assert.Empty(finished);
+                Assert.Null(Open<frm_PickingSuccess>());
             }
         }
 

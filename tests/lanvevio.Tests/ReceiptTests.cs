@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using lanvevio.BL;
 using lanvevio.Control.Receipt;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -112,6 +113,10 @@ namespace lanvevio.Tests
                 Stand.Key(d, Keys.Enter);
             });
             Assert.Equal(new[] { "SP03", "GYS002", "杭州华东纸业有限公司二厂" }, new[] { id.Text, no.Text, name.Text });
+
+            // A later lookup with no match drops the supplier found before.
+            FindSupplier(frm, "XYZ");
+            Assert.Equal(new[] { "", "", "" }, new[] { id.Text, no.Text, name.Text });
             frm.Close();
         }
 
@@ -122,6 +127,22 @@ namespace lanvevio.Tests
             var opened = new List<string>();
             Action<Form> none = d => { opened.Add(d.Name); d.Close(); };
             Assert.Equal(new[] { "请您先选择收货供应商！" }, Stand.Run(() => Stand.Key(frm, Keys.F3), none));
+            FindSupplier(frm, "GYS001");
+            Assert.Equal(new[] { "请您先选择收货部门！" }, Stand.Run(() => Stand.Key(frm, Keys.F3), none));
+
+            // A code typed after the lookup (typing marks the box Modified) is not that supplier's.
+            Stand.Field<ComboBox>(frm, "cbbDeptId").SelectedIndex = 1;
+            TextBox no = Stand.Field<TextBox>(frm, "txtSupplierNo");
+            no.Text = "GYS0019";
+            no.Modified = true;
+            Assert.Equal(new[] { "请您先选择收货供应商！" }, Stand.Run(() => Stand.Key(frm, Keys.F3), none));
+            frm.Close();
+
+            // With the department list not loaded, F3 asks for a department instead of throwing.
+            GConfig.ServerUrl = "http://127.0.0.1:" + Stand.FreePort();
+            frm = new POReceipt();
+            Assert.Equal(2, Stand.Run(() => frm.Show()).Count);
+            Stand.SignIn();
             FindSupplier(frm, "GYS001");
             Assert.Equal(new[] { "请您先选择收货部门！" }, Stand.Run(() => Stand.Key(frm, Keys.F3), none));
             Assert.Empty(opened);

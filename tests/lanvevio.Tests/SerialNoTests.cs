@@ -59,7 +59,7 @@ namespace lanvevio.Tests
         }
 
         [Fact]
-        public void Saving_without_a_box_or_without_a_serial_is_refused()
+        public void Saving_without_a_box_or_without_a_serial_is_refused_and_a_failed_save_is_shown()
         {
             WithScreen(f =>
             {
@@ -71,6 +71,12 @@ namespace lanvevio.Tests
                 ScanBox(f, "100002");
                 Assert.Empty(Save(f));
                 Assert.Equal("请扫描序列号", Text(f, "labMsg"));
+
+                // A box code that can't be sent as a number fails the save, and says so.
+                ScanBox(f, "X100003");
+                Stand.Field<TextBox>(f, "txtSN").Text = "SN3";
+                Assert.Empty(Save(f));
+                Assert.StartsWith("保存失败", Text(f, "labMsg"));
             });
         }
 

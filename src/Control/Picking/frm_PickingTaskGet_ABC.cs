@@ -31,11 +31,13 @@ namespace lanvevio.Control.Picking
 
             try
             {
-                // Any failure is swallowed, so the button below is always re-enabled.
+                // A failure is shown and caught, so the button below is always re-enabled.
                 InitFrm();
             }
-            catch
-            { }
+            catch (Exception exp)
+            {
+                YFMessage.ShowMessage("提示", "刷新失败：" + exp.Message);
+            }
             BtnRef.Enabled = true;
         }
 
@@ -63,11 +65,12 @@ namespace lanvevio.Control.Picking
             CreateTaskButton(CKS);
         }
         /// <summary>
-        /// Rebuilds the area buttons from scratch, old ones are cleared first.
+        /// Rebuilds the area buttons from scratch, old ones are disposed first.
         /// </summary>
         private void CreateTaskButton(List<PickingCount> CKS)
         {
-            panel_List.Controls.Clear();
+            while (panel_List.Controls.Count > 0)
+                panel_List.Controls[0].Dispose();
             GC.Collect();
             int count = 0;
             int j = 0;

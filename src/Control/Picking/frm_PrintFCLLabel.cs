@@ -31,8 +31,7 @@ namespace lanvevio.Control.Picking
 		/// </summary>
 		int pageSizeDefault = 10;
 		/// <summary>
-		/// Each print pass clears this. Only a failed printer connection sets it, so a failed send
-		/// or an empty page does not stop the run.
+		/// Each print pass clears this. Only a failed printer connection sets it.
 		/// </summary>
 		bool IsException = false;
 		/// <summary>
@@ -71,17 +70,17 @@ namespace lanvevio.Control.Picking
 			byte[] Image = System.Text.Encoding.Default.GetBytes(contnet);
 
 			Socket ScanningSlave = new Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
-			// IPAddress.Parse throws on a bad address. That happens outside the try blocks, so it
-			// reaches the caller.
-			System.Net.IPAddress MyIP = System.Net.IPAddress.Parse(ip);
-			System.Net.IPEndPoint MyServer = new System.Net.IPEndPoint(MyIP, port);
 			try
 			{
 				labMessage.Text = "正在连接打印机!";
+				// A bad address throws here and counts as a failed connection.
+				System.Net.IPAddress MyIP = System.Net.IPAddress.Parse(ip);
+				System.Net.IPEndPoint MyServer = new System.Net.IPEndPoint(MyIP, port);
 				ScanningSlave.Connect(MyServer);
 			}
 			catch (Exception ex)
 			{//连接打印机失败
+				ScanningSlave.Close();
 				// Only a connect failure sets IsException. The page loops use it to abort the
 				// whole run.
 				this.IsException = true;
@@ -193,10 +192,15 @@ namespace lanvevio.Control.Picking
 					{
 						ReqUpPrint(this.pickingIds);
 					}
+					else
+					{
+						return false;
+					}
 				}
 				else
 				{
-
+					// No label came back, so nothing was printed.
+					return false;
 				}
 				if (IsException)
 				{
@@ -209,8 +213,6 @@ namespace lanvevio.Control.Picking
 				IsException = true;
 				return false;
 			}
-			// If no label comes back, the result is still success, because nothing is printed and
-			// IsException stays false.
 			return true;
 		}
 
@@ -229,8 +231,9 @@ namespace lanvevio.Control.Picking
 			for (int i = 1; i <= count; i++)
 			{ //一页页打印
 				IsException = false;
-				// Each page is tried at most twice and is fetched again before each try. A send
-				// failure on both tries moves on to the next page without failing the run.
+				bool printed = false;
+				// Each page is tried at most twice and is fetched again before each try. A page
+				// that is not sent on either try fails the run.
 				for (int j = 0; j < 2; j++)
 				{  //失败再试一次，成功即停止
 					//获取内容
@@ -242,6 +245,7 @@ namespace lanvevio.Control.Picking
 							// The batch is recorded only after a successful send. pickingIds was
 							// just set by GetContent for this same page.
 							ReqUpPrint(this.pickingIds);
+							printed = true;
 							break;
 						}
 					}
@@ -250,7 +254,7 @@ namespace lanvevio.Control.Picking
 
 					}
 				}
-				if (IsException)
+				if (IsException || !printed)
 				{
 					return false;
 				}
@@ -308,8 +312,7 @@ namespace lanvevio.Control.Picking
 			string result = string.Empty;
 			var rsp = GetLabs(pageIndex, PageSize);
 			StringBuilder sb = new StringBuilder();
-			// If the fetch fails, an empty string is returned. Callers treat empty as "nothing to
-			// print", not as an error.
+			// If the fetch fails, an empty string is returned, and the callers fail the print.
 			if (rsp.IsSuccess())
 			{
 				foreach (var item in rsp.ResultData)

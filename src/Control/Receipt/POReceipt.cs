@@ -77,13 +77,12 @@ namespace lanvevio.Control.Receipt
             detail.WarehouseId = BL.GConfig.WarehouseId;
             detail.DeliveryNo = this.txtDeliveryNo.Text;
             detail.PostFee = this.txtPostFee.Text;
-            detail.DeptId = this.cbbDeptId.SelectedValue.ToString();
-            // The order type's value is sent as an int, so each OrderSource in the bound list must
-            // parse as an integer.
-            detail.OrderSource = int.Parse(this.cbbOrderSource.SelectedValue.ToString());
-            // SupplierId is filled only by a successful lookup and emptied by picClear, so an
-            // empty id means no supplier has been resolved yet.
-            if (string.IsNullOrEmpty(detail.SupplierId))
+            // A department list that failed to load leaves no value, which counts as none chosen.
+            detail.DeptId = Convert.ToString(this.cbbDeptId.SelectedValue);
+            // SupplierId is filled only by a successful lookup and emptied by picClear or a lookup
+            // with no match, so an empty id means no supplier has been resolved yet. A code typed
+            // since the supplier was filled in no longer belongs to that id.
+            if (string.IsNullOrEmpty(detail.SupplierId) || this.txtSupplierNo.Modified)
             {
                 Core.YFMessage.ShowMessage("提示", "请您先选择收货供应商！");
                 this.txtSupplierNo.Focus();
@@ -97,6 +96,15 @@ namespace lanvevio.Control.Receipt
                 this.cbbDeptId.Focus();
                 return;
             }
+            if (this.cbbOrderSource.SelectedValue == null)
+            {
+                Core.YFMessage.ShowMessage("提示", "请您先选择订单类型！");
+                this.cbbOrderSource.Focus();
+                return;
+            }
+            // The order type's value is sent as an int, so each OrderSource in the bound list must
+            // parse as an integer.
+            detail.OrderSource = int.Parse(this.cbbOrderSource.SelectedValue.ToString());
 
             PODetail porder = new PODetail(detail);
             // After a confirmed receipt, focus returns to the supplier box for the next delivery.
@@ -150,13 +158,15 @@ namespace lanvevio.Control.Receipt
                     if (results.IsSuccess())
                     {
                         ResSupplier[] resourr = results.ResultData;
-                        // No match clears the typed code for a new attempt. Exactly one match
-                        // fills the fields directly. Several matches open a chooser.
+                        // No match clears the supplier and its code for a new attempt. Exactly one
+                        // match fills the fields directly. Several matches open a chooser.
                         switch (resourr.Length)
                         {
                             case 0:
                                 Core.YFMessage.ShowMessage("系统提示", "没查询到符合条件的数据！");
+                                this.txtSupplierId.Text = string.Empty;
                                 this.txtSupplierNo.Text = string.Empty;
+                                this.txtSupplierName.Text = string.Empty;
                                 this.txtSupplierNo.Focus();
                                 break;
                             case 1:
@@ -165,6 +175,7 @@ namespace lanvevio.Control.Receipt
                                 // A search by name therefore ends with the supplier's code in this
                                 // box.
                                 this.txtSupplierNo.Text = resourr[0].SupplierNo;
+                                this.txtSupplierNo.Modified = false;
                                 this.txtSupplierName.Text = resourr[0].SupplierName;
                                 this.btnOrder.Focus();
                                 break;
@@ -179,6 +190,7 @@ namespace lanvevio.Control.Receipt
                                     {
                                         this.txtSupplierId.Text = hetong.SupplierId;
                                         this.txtSupplierNo.Text = hetong.SupplierNo;
+                                        this.txtSupplierNo.Modified = false;
                                         this.txtSupplierName.Text = hetong.SupplierName;
                                         this.btnOrder.Focus();
                                     }

@@ -230,9 +230,11 @@ namespace lanvevio.Control.SN
                 }
                 catch (Exception ex)
                 {
-                    // A lookup exception is shown in the item-name label instead of propagating
-                    // out of the key handler.
-                    this.labItemName.Text = ex.StackTrace;
+                    // A lookup exception is shown instead of propagating out of the key handler,
+                    // and the box scanned before is forgotten, as on a failed lookup.
+                    this.boxNum = String.Empty;
+                    this.labItemName.Text = "";
+                    this.labMsg.Text = ex.Message;
                 }
                 Flag = false;
             }
@@ -261,6 +263,7 @@ namespace lanvevio.Control.SN
                     BoxNum=strBarCode });
                 if (res == null)
                 {
+                    this.boxNum = String.Empty;
                     MessageBox.Show("呵呵");
                     return;
                 }
@@ -334,8 +337,8 @@ namespace lanvevio.Control.SN
                     else
                     {
                         // boxNum must parse as an Int32. A non-numeric box code throws here and
-                        // lands in the catch, which clears the serial and returns focus to the box
-                        // field.
+                        // lands in the catch, which shows the error, clears the serial and returns
+                        // focus to the box field.
                         var res = SerialNoDal.SaveSN(new ReqSaveSN()
                         {
                             BoxBillNum = Convert.ToInt32(boxNum)
@@ -362,9 +365,10 @@ namespace lanvevio.Control.SN
                 }
                 this.button2.Enabled = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 this.button2.Enabled = true;
+                this.labMsg.Text = "保存失败：" + ex.Message;
                 this.txtSN.Text = "";
                 this.txtBoxNum.Focus();
                 this.txtBoxNum.SelectAll();

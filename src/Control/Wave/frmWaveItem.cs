@@ -91,10 +91,8 @@ namespace lanvevio.Control.Wave
         {
             try
             {
-                // Only CheckState 20 counts as pending for the tab label, while the loop below
-                // shows every state other than 30 as pending. Any other state value makes the
-                // pending label and the list length differ.
-                int waveCnt = itemList.Where(sku => sku.CheckState == 20).Count();
+                // Every state other than 30 counts as pending, as the loop below lists it.
+                int waveCnt = itemList.Where(sku => sku.CheckState != 30).Count();
                 int checkCnt = itemList.Count - waveCnt;
 
                 listDetail.Items.Clear();
@@ -190,6 +188,7 @@ namespace lanvevio.Control.Wave
                     {
                         this.txtBarcode.Focus();
                     }
+                    frmItemDt.Dispose();
 
                 }
             }
@@ -263,10 +262,13 @@ namespace lanvevio.Control.Wave
                 var _barcode = txtBarcode.Text;
                 if (string.IsNullOrEmpty(_barcode))
                     return;
-                // The barcode matches by substring across four barcode fields, and the first line
-                // in list order wins. A short scan can hit several SKUs, and already-checked lines
-                // are searched too, so a line can be re-checked.
-                int iResult = itemList.FindIndex(sku => ToString(sku.Barcode).Contains(_barcode) || ToString(sku.MidBarcode).Contains(_barcode) || ToString(sku.BigBarcode).Contains(_barcode) || ToString(sku.PkgBarcode).Contains(_barcode));
+                // A line with one of its four barcodes equal to the scan wins; else the barcode
+                // matches by substring, and the first line in list order wins. A short scan can
+                // hit several SKUs, and already-checked lines are searched too, so a line can be
+                // re-checked.
+                int iResult = itemList.FindIndex(sku => new[] { sku.Barcode, sku.MidBarcode, sku.BigBarcode, sku.PkgBarcode }.Contains(_barcode));
+                if (iResult < 0)
+                    iResult = itemList.FindIndex(sku => ToString(sku.Barcode).Contains(_barcode) || ToString(sku.MidBarcode).Contains(_barcode) || ToString(sku.BigBarcode).Contains(_barcode) || ToString(sku.PkgBarcode).Contains(_barcode));
 
                 if (iResult > -1)
                 {
@@ -326,6 +328,7 @@ namespace lanvevio.Control.Wave
                         }
 
                     }
+                    frmItemDt.Dispose();
 
                 }
                 #endregion
