@@ -182,6 +182,7 @@ namespace lanvevio.Control.Picking
 			try
 			{
 				IsException = false;
+				bool printed = false;
 
 				// Page index 0 with size 1 asks for a single label. The paged run starts at index
 				// 1.
@@ -191,18 +192,15 @@ namespace lanvevio.Control.Picking
 					if (BeginPrintData(ip, port, temp))
 					{
 						ReqUpPrint(this.pickingIds);
-					}
-					else
-					{
-						return false;
+						printed = true;
 					}
 				}
 				else
 				{
-					// No label came back, so nothing was printed.
-					return false;
+
 				}
-				if (IsException)
+				// A label that did not come back or was not sent fails the print.
+				if (IsException || !printed)
 				{
 					return false;
 				}
