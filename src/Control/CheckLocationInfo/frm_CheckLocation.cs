@@ -37,7 +37,7 @@ namespace lanvevio.Control.CheckLocationInfo
 
         private lanvevio.Domain.LocationCheck currentModel = new Domain.LocationCheck();
         private lanvevio.Domain.LocationCheck prvModel = new Domain.LocationCheck();
-        int Flag = 0;
+        int busy = 0;
         public frm_CheckLocation()
         {
 
@@ -371,10 +371,10 @@ namespace lanvevio.Control.CheckLocationInfo
 
         private void txtbar_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Only Enter (the end of a scan) starts a lookup. Flag blocks a nested Enter from
-            // starting a second lookup while one is still running; it is cleared at the end.
-            if (Flag == 1 || e.KeyCode != Keys.Enter) return;
-            Flag = 1;
+            // Only Enter (the end of a scan) starts a lookup. The busy flag blocks a nested Enter
+            // from starting a second lookup while one is still running; it is cleared at the end.
+            if (busy == 1 || e.KeyCode != Keys.Enter) return;
+            busy = 1;
             String bar = this.txtbar.Text.Trim();
             // The field is emptied and refocused straight away so the next scan starts on a blank
             // box.
@@ -415,7 +415,7 @@ namespace lanvevio.Control.CheckLocationInfo
                 }
 
             }
-            Flag = 0;
+            busy = 0;
 
 
 

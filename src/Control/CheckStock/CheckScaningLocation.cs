@@ -29,7 +29,7 @@ namespace lanvevio.Control.CheckStock
         /// <summary>
         /// 盘点点
         /// </summary>
-        string checkPonitId = string.Empty;
+        string checkPointId = string.Empty;
 
         /// <summary>
         /// Location the counter points at; BindList moves it to the first unbound entry, or the
@@ -42,7 +42,7 @@ namespace lanvevio.Control.CheckStock
         /// </summary>
         List<TaskLocations> task_locations = new List<TaskLocations>();
 
-        Ims_CheckTask tempTas = null;
+        Ims_CheckTask checkTask = null;
       
 
         /// <summary>
@@ -56,12 +56,12 @@ namespace lanvevio.Control.CheckStock
         /// <summary>
         /// PointId and TaskId are copied out here and sent with every location request.
         /// </summary>
-        public CheckScaningLocation(Ims_CheckTask checkTask, List<TaskLocations> _task)
+        public CheckScaningLocation(Ims_CheckTask checkTask, List<TaskLocations> locations)
         {
-            tempTas = checkTask;
-            checkPonitId = checkTask.PointId;
+            this.checkTask = checkTask;
+            checkPointId = checkTask.PointId;
             checkNo = checkTask.TaskId;
-            task_locations = _task;
+            task_locations = locations;
             InitializeComponent();
         }
 
@@ -118,9 +118,9 @@ namespace lanvevio.Control.CheckStock
             {
                 labMsg.Text = ""; // 先清空之前的提示
                 // Re-entry guard: Enter pressed again while FindLocation is still running is
-                // ignored. Flag is reset only after FindLocation returns, so an exception leaving
-                // FindLocation would keep later scans blocked.
-                if (Flag == 1)
+                // ignored. The busy flag is reset only after FindLocation returns, so an exception
+                // leaving FindLocation would keep later scans blocked.
+                if (busy == 1)
                 {
                     return;
                 }
@@ -129,13 +129,13 @@ namespace lanvevio.Control.CheckStock
                 ScanBar = txtBarcode.Text.Trim();
                 if (!string.IsNullOrEmpty(ScanBar))
                 {
-                    Flag = 1;
+                    busy = 1;
                     FindLocation(ScanBar);
-                    Flag = 0;
+                    busy = 0;
                 }
             }
         }
-        private int Flag = 0;
+        private int busy = 0;
         /// <summary>
         /// 绑定库位号
         /// </summary>
@@ -162,12 +162,12 @@ namespace lanvevio.Control.CheckStock
                 }
 
                 // 是否为当前盘点的库位
-                var IsBind = false;
+                var isCurrent = false;
                 // A valid location other than the one shown may be scanned; it is then marked
                 // through the lookup further down instead of currentLocation.
                 if (barCode.ToLower() == currentLocation.LocationNo.ToLower())
                 {
-                    IsBind = true;
+                    isCurrent = true;
                 }
 
                 // 再判断是否有商品
@@ -185,19 +185,19 @@ namespace lanvevio.Control.CheckStock
                         // done.
                         if (resultData.Count == 1)
                         {
-                            CheckStockItems c = new CheckStockItems(resultData[0], checkPonitId, checkNo, 0);
+                            CheckStockItems c = new CheckStockItems(resultData[0], checkPointId, checkNo, 0);
                             c.WindowState = System.Windows.Forms.FormWindowState.Maximized;
                             retVal = c.ShowDialog();
                         }
                         else
                         {
-                            CheckStockDetail _stockDetail = new CheckStockDetail(checkPonitId, checkNo, resultData);
+                            CheckStockDetail _stockDetail = new CheckStockDetail(checkPointId, checkNo, resultData);
                             retVal = _stockDetail.ShowDialog();
                         }
 
                         if (retVal == DialogResult.OK)
                         {
-                            if (IsBind)
+                            if (isCurrent)
                             {
                                 currentLocation.IsBind = 1;
                             }
@@ -212,7 +212,7 @@ namespace lanvevio.Control.CheckStock
                             // unbound location, which may differ from the one just scanned.
                             if (IsAllComp())
                             {
-                                labMsg.Text =tempTas.LocationWay+ "通道货位盘点全部完成！如不需要修改盘点信息请返回任务领取页面";
+                                labMsg.Text =checkTask.LocationWay+ "通道货位盘点全部完成！如不需要修改盘点信息请返回任务领取页面";
                             }
                             else
                             {
@@ -255,7 +255,7 @@ namespace lanvevio.Control.CheckStock
             req.Sign = "";
             req.Version = "1.0";
             req.WarehouseId = GConfig.WarehouseId;
-            req.CheckPointId = checkPonitId;
+            req.CheckPointId = checkPointId;
             req.CheckNo =checkNo ;
             req.OptId = GConfig.UserInfo.UserId;
             req.CompanyId = GConfig.CompanyId;

@@ -60,7 +60,7 @@ namespace lanvevio.Control.Receipt
         private void txtSupplierNo_KeyDown(object sender, KeyEventArgs e)
         {
             // Only Enter starts a lookup. Other keys edit the code normally.
-            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter)
             {
                 GetSupplier();
             }
@@ -69,20 +69,20 @@ namespace lanvevio.Control.Receipt
         //收货
         private void btnOrder_Click(object sender, EventArgs e)
         {
-            ResPmsOrder detail = new ResPmsOrder();
-            detail.CompanyId = BL.GConfig.CompanyId;
-            detail.SupplierId = this.txtSupplierId.Text;
-            detail.SupplierNo = this.txtSupplierNo.Text;
-            detail.SupplierName = this.txtSupplierName.Text;
-            detail.WarehouseId = BL.GConfig.WarehouseId;
-            detail.DeliveryNo = this.txtDeliveryNo.Text;
-            detail.PostFee = this.txtPostFee.Text;
+            ResPmsOrder order = new ResPmsOrder();
+            order.CompanyId = BL.GConfig.CompanyId;
+            order.SupplierId = this.txtSupplierId.Text;
+            order.SupplierNo = this.txtSupplierNo.Text;
+            order.SupplierName = this.txtSupplierName.Text;
+            order.WarehouseId = BL.GConfig.WarehouseId;
+            order.DeliveryNo = this.txtDeliveryNo.Text;
+            order.PostFee = this.txtPostFee.Text;
             // A department list that failed to load leaves no value, which counts as none chosen.
-            detail.DeptId = Convert.ToString(this.cbbDeptId.SelectedValue);
+            order.DeptId = Convert.ToString(this.cbbDeptId.SelectedValue);
             // SupplierId is filled only by a successful lookup and emptied by picClear or a lookup
             // with no match, so an empty id means no supplier has been resolved yet. A code typed
             // since the supplier was filled in no longer belongs to that id.
-            if (string.IsNullOrEmpty(detail.SupplierId) || this.txtSupplierNo.Modified)
+            if (string.IsNullOrEmpty(order.SupplierId) || this.txtSupplierNo.Modified)
             {
                 Core.YFMessage.ShowMessage("提示", "请您先选择收货供应商！");
                 this.txtSupplierNo.Focus();
@@ -90,7 +90,7 @@ namespace lanvevio.Control.Receipt
             }
             // An empty DeptId here means the placeholder row added in GetDepartment is still
             // selected.
-            if (string.IsNullOrEmpty(detail.DeptId))
+            if (string.IsNullOrEmpty(order.DeptId))
             {
                 Core.YFMessage.ShowMessage("提示", "请您先选择收货部门！");
                 this.cbbDeptId.Focus();
@@ -104,12 +104,12 @@ namespace lanvevio.Control.Receipt
             }
             // The order type's value is sent as an int, so each OrderSource in the bound list must
             // parse as an integer.
-            detail.OrderSource = int.Parse(this.cbbOrderSource.SelectedValue.ToString());
+            order.OrderSource = int.Parse(this.cbbOrderSource.SelectedValue.ToString());
 
-            PODetail porder = new PODetail(detail);
+            PODetail poDetail = new PODetail(order);
             // After a confirmed receipt, focus returns to the supplier box for the next delivery.
             // The delivery note, freight and selections are left as they were.
-            if (porder.ShowDialog() == DialogResult.OK)
+            if (poDetail.ShowDialog() == DialogResult.OK)
             {
                 this.txtSupplierNo.Focus();
             }
@@ -157,10 +157,10 @@ namespace lanvevio.Control.Receipt
                     ResSupplierResult results = sdkClient.Execute<ResSupplierResult>(req, "/wms/PmsOrder/GetSupplier", "post");
                     if (results.IsSuccess())
                     {
-                        ResSupplier[] resourr = results.ResultData;
+                        ResSupplier[] suppliers = results.ResultData;
                         // No match clears the supplier and its code for a new attempt. Exactly one
                         // match fills the fields directly. Several matches open a chooser.
-                        switch (resourr.Length)
+                        switch (suppliers.Length)
                         {
                             case 0:
                                 Core.YFMessage.ShowMessage("系统提示", "没查询到符合条件的数据！");
@@ -170,28 +170,28 @@ namespace lanvevio.Control.Receipt
                                 this.txtSupplierNo.Focus();
                                 break;
                             case 1:
-                                this.txtSupplierId.Text = resourr[0].SupplierId;
+                                this.txtSupplierId.Text = suppliers[0].SupplierId;
                                 // The typed text is replaced with the code returned by the server.
                                 // A search by name therefore ends with the supplier's code in this
                                 // box.
-                                this.txtSupplierNo.Text = resourr[0].SupplierNo;
+                                this.txtSupplierNo.Text = suppliers[0].SupplierNo;
                                 this.txtSupplierNo.Modified = false;
-                                this.txtSupplierName.Text = resourr[0].SupplierName;
+                                this.txtSupplierName.Text = suppliers[0].SupplierName;
                                 this.btnOrder.Focus();
                                 break;
                             default:
-                                SelSupplier selh = new SelSupplier(resourr.ToList());
+                                SelSupplier chooser = new SelSupplier(suppliers.ToList());
                                 // If the chooser is cancelled or returns no supplier, the fields
                                 // keep whatever they held before the lookup.
-                                if (selh.ShowDialog() == DialogResult.OK)
+                                if (chooser.ShowDialog() == DialogResult.OK)
                                 {
-                                    ResSupplier hetong = selh.Supplier;
-                                    if (hetong != null)
+                                    ResSupplier supplier = chooser.Supplier;
+                                    if (supplier != null)
                                     {
-                                        this.txtSupplierId.Text = hetong.SupplierId;
-                                        this.txtSupplierNo.Text = hetong.SupplierNo;
+                                        this.txtSupplierId.Text = supplier.SupplierId;
+                                        this.txtSupplierNo.Text = supplier.SupplierNo;
                                         this.txtSupplierNo.Modified = false;
-                                        this.txtSupplierName.Text = hetong.SupplierName;
+                                        this.txtSupplierName.Text = supplier.SupplierName;
                                         this.btnOrder.Focus();
                                     }
                                 }
@@ -226,15 +226,15 @@ namespace lanvevio.Control.Receipt
             ResDepartmentResult results = sdkClient.Execute<ResDepartmentResult>(req, "/wms/Department/GetDepartment", "post");
             if (results.IsSuccess())
             {
-                ResDepartment[] resArry = results.ResultData;
+                ResDepartment[] departments = results.ResultData;
                 List<ResDepartment> resList = new List<ResDepartment>();
                 // A placeholder with an empty DeptId goes first, so the list opens on "请选择".
                 // btnOrder_Click treats that empty id as no department chosen.
-                ResDepartment resloc = new ResDepartment();
-                resloc.DeptId = string.Empty;
-                resloc.DeptName = "请选择";
-                resList.Add(resloc);
-                foreach (var item in resArry)
+                ResDepartment placeholder = new ResDepartment();
+                placeholder.DeptId = string.Empty;
+                placeholder.DeptName = "请选择";
+                resList.Add(placeholder);
+                foreach (var item in departments)
                 {
                     resList.Add(item);
                 }
@@ -260,10 +260,10 @@ namespace lanvevio.Control.Receipt
                 ResPoTypeResult results = sdkClient.Execute<ResPoTypeResult>(req, "/wms/PmsOrder/GetOrderType", "post");
                 if (results.IsSuccess())
                 {
-                    ResPoType[] reslist = results.ResultData;
+                    ResPoType[] orderTypes = results.ResultData;
                     this.cbbOrderSource.DisplayMember = "OrderSourceDesc";
                     this.cbbOrderSource.ValueMember = "OrderSource";
-                    this.cbbOrderSource.DataSource = reslist.ToList();
+                    this.cbbOrderSource.DataSource = orderTypes.ToList();
                 }
                 else
                 {
@@ -284,7 +284,7 @@ namespace lanvevio.Control.Receipt
             req.OperatorId = BL.GConfig.UserInfo.UserId;
             req.ReqTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             req.Sign = "";
-            ResVoidResult results = sdkClient.Execute<ResVoidResult>(req, "/wms/PmsOrder/UnlockDetail", "post");
+            sdkClient.Execute<ResVoidResult>(req, "/wms/PmsOrder/UnlockDetail", "post");
         }
     }
 }

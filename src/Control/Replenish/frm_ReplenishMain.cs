@@ -54,8 +54,8 @@ namespace lanvevio.Control.Replenish
         /// </summary>
         private void btnBegin_Click(object sender, EventArgs e)
         {
-            frm_Replenish fRMReplenish = new frm_Replenish();
-            fRMReplenish.Show();
+            frm_Replenish frmReplenish = new frm_Replenish();
+            frmReplenish.Show();
             Close();
         }
 

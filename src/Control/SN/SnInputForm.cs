@@ -210,7 +210,7 @@ namespace lanvevio.Control.SN
         private string itemId = string.Empty;
 
         #region 扫描事件
-        private bool Flag = false;
+        private bool busy = false;
         private bool SFlag = false;
         private void labBoxBillNo_ParentChanged(object sender, EventArgs e)
         {
@@ -218,12 +218,12 @@ namespace lanvevio.Control.SN
         }
         private void txtBoxNum_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Flag makes this re-entrant-safe: an Enter that arrives while ScanningBar is still
+            // The busy flag makes this re-entrant-safe: an Enter that arrives while ScanningBar is still
             // running is ignored. It is reset after the try, so an exception does not leave box
             // scanning locked.
-            if (e.KeyCode == System.Windows.Forms.Keys.Enter && Flag == false)
+            if (e.KeyCode == System.Windows.Forms.Keys.Enter && busy == false)
             {
-                Flag = true;
+                busy = true;
                 try
                 {
                     ScanningBar();
@@ -236,7 +236,7 @@ namespace lanvevio.Control.SN
                     this.labItemName.Text = "";
                     this.labMsg.Text = ex.Message;
                 }
-                Flag = false;
+                busy = false;
             }
             else if (e.KeyValue == (int)System.Windows.Forms.Keys.Escape)
             {
@@ -321,8 +321,7 @@ namespace lanvevio.Control.SN
                 {
                     this.button2.Enabled = false;
                     string Sn = this.txtSN.Text.Trim();
-                    string strBoxNo = this.boxNum;
-                    if (string.IsNullOrEmpty(strBoxNo))
+                    if (string.IsNullOrEmpty(this.boxNum))
                     {
                         this.txtBoxNum.Focus();
                         this.txtBoxNum.SelectAll();
