@@ -61,13 +61,13 @@ namespace lanvevio.Control.Picking
             }
             // Total is the sum of all area counts, including areas with zero tasks.
             labTotalCount.Text = res.ResultData.Sum(p => p.TaskCount).ToString();
-            List<PickingCount> CKS = res.ResultData.ToList();
-            CreateTaskButton(CKS);
+            List<PickingCount> areaCounts = res.ResultData.ToList();
+            CreateTaskButton(areaCounts);
         }
         /// <summary>
         /// Rebuilds the area buttons from scratch, old ones are disposed first.
         /// </summary>
-        private void CreateTaskButton(List<PickingCount> CKS)
+        private void CreateTaskButton(List<PickingCount> areaCounts)
         {
             while (panel_List.Controls.Count > 0)
                 panel_List.Controls[0].Dispose();
@@ -77,13 +77,13 @@ namespace lanvevio.Control.Picking
             Point locat = new Point(5, 5);
             int spaceX = 70;
             int spaceY = 50;
-            foreach (var c in CKS)
+            foreach (var c in areaCounts)
             {
                 var btn = new MetroAreaButton(c.TaskCount > 0, c.TaskCount, c.WaveFlag);
                 // Three buttons per row, 75 px apart: x is 7, 82, 157.
                 locat.X = j * spaceX + j * 5 + 7;
                 btn.Location = new Point(locat.X, locat.Y);
-                btn.ElementSelected += btn1_ElementSelected;
+                btn.ElementSelected += areaButton_ElementSelected;
                 panel_List.Controls.Add(btn);
                 count++;
                 j++;
@@ -97,7 +97,7 @@ namespace lanvevio.Control.Picking
                 }
             }
         }
-        private void btn1_ElementSelected(object sender, MetroUIMenu.MetroAreaEvent e)
+        private void areaButton_ElementSelected(object sender, MetroUIMenu.MetroAreaEvent e)
         {
             // Areas with no open tasks do nothing when tapped.
             if (e.TaskCount == 0)
@@ -136,20 +136,18 @@ namespace lanvevio.Control.Picking
             req.Sign = "";
             req.Version = "1.0";
 
-            var res = PickingDal.ABC_GetAreaTaskCount(req);
-
-            return res;
+            return PickingDal.ABC_GetAreaTaskCount(req);
         }
         /// <summary>
         /// Returns true only when the call succeeds and carries a task model. The request always
         /// sends TaskType "0".
         /// </summary>
-        private bool GetTask(string taskType, string waveFalg)
+        private bool GetTask(string taskType, string waveFlag)
         {
             //调用接口获取任务
             ReqGetTask req = new ReqGetTask();
             req.PickingNo = "";
-            req.WaveFlag = waveFalg;
+            req.WaveFlag = waveFlag;
             req.TaskType = "0";
             req.ReqRegionId = "";
             req.CompanyId = GConfig.CompanyId;
@@ -192,11 +190,11 @@ namespace lanvevio.Control.Picking
         /// </summary>
         internal static void TransPage(Form current)
         {
-            var PModel = GConfig.CurrentTaskModel;
+            var taskModel = GConfig.CurrentTaskModel;
             var fclIsConfirm = GConfig.CurrentTask.ResultData.FCL_CHECK;
 
             //如果是整托跳到拣货下架货物
-            if (PModel.TaskType == 1)
+            if (taskModel.TaskType == 1)
             {
                 var frm = new frm_PrintFCLLabel();
                 frm.Show();
@@ -204,17 +202,17 @@ namespace lanvevio.Control.Picking
                 return;
             }
             //否则跳到装箱
-            else if (PModel.TaskType == 0)
+            else if (taskModel.TaskType == 0)
             {
-                var frm = new frm_BindBox(PModel);
+                var frm = new frm_BindBox(taskModel);
                 frm.Show();
                 current.Close();
                 return;
             }
-            else if (PModel.TaskType == 2)
+            else if (taskModel.TaskType == 2)
             {
                 //指定拣货
-                if (string.IsNullOrEmpty(PModel.SizeId) || PModel.SizeId == "-1")
+                if (string.IsNullOrEmpty(taskModel.SizeId) || taskModel.SizeId == "-1")
                 {
                     var frm = new frm_PrintFCLLabel();
                     frm.Show();
@@ -223,7 +221,7 @@ namespace lanvevio.Control.Picking
                 }
                 else
                 {
-                    var frm = new frm_BindBox(PModel);
+                    var frm = new frm_BindBox(taskModel);
                     frm.Show();
                     current.Close();
                     return;

@@ -57,7 +57,7 @@ namespace lanvevio.Control.Picking
 				{
 					return;
 				}
-				txtPrint(this.txtPrintBar.Text.Trim());
+				Print(this.txtPrintBar.Text.Trim());
 			}
 		}
 
@@ -65,22 +65,22 @@ namespace lanvevio.Control.Picking
 		/// Opens a new TCP connection for each page and sends the whole content in one Send. The
 		/// text is encoded with the device's default code page.
 		/// </summary>
-		private bool BeginPrintData(string ip, int port, string contnet)
+		private bool BeginPrintData(string ip, int port, string content)
 		{
-			byte[] Image = System.Text.Encoding.Default.GetBytes(contnet);
+			byte[] data = System.Text.Encoding.Default.GetBytes(content);
 
-			Socket ScanningSlave = new Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+			Socket socket = new Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
 			try
 			{
 				labMessage.Text = "正在连接打印机!";
 				// A bad address throws here and counts as a failed connection.
-				System.Net.IPAddress MyIP = System.Net.IPAddress.Parse(ip);
-				System.Net.IPEndPoint MyServer = new System.Net.IPEndPoint(MyIP, port);
-				ScanningSlave.Connect(MyServer);
+				System.Net.IPAddress address = System.Net.IPAddress.Parse(ip);
+				System.Net.IPEndPoint endPoint = new System.Net.IPEndPoint(address, port);
+				socket.Connect(endPoint);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{//连接打印机失败
-				ScanningSlave.Close();
+				socket.Close();
 				// Only a connect failure sets IsException. The page loops use it to abort the
 				// whole run.
 				this.IsException = true;
@@ -92,11 +92,11 @@ namespace lanvevio.Control.Picking
 			try
 			{
 				//发送打印数据给打印机
-				ScanningSlave.Send(Image);
+				socket.Send(data);
 				//关闭当前通讯
-				ScanningSlave.Close();
+				socket.Close();
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				labMessage.Text = "发送打印数据失败!";
 				OnFaild();
@@ -104,8 +104,8 @@ namespace lanvevio.Control.Picking
 			}
 			finally
 			{//防止意外，再次确认当前套接字已经关闭，若还为关闭则强制关闭
-				if (ScanningSlave != null && ScanningSlave.Connected)
-					ScanningSlave.Close();
+				if (socket != null && socket.Connected)
+					socket.Close();
 			}
 			return true;
 		}
@@ -114,7 +114,7 @@ namespace lanvevio.Control.Picking
 		/// 打印条码
 		/// </summary>
 		/// <param name="barCode">条码</param>
-		private void txtPrint(string barCode)
+		private void Print(string barCode)
 		{
 			string ip = "";
 			int port = 9100;
@@ -186,10 +186,10 @@ namespace lanvevio.Control.Picking
 
 				// Page index 0 with size 1 asks for a single label. The paged run starts at index
 				// 1.
-				string temp = GetContent(0, 1);
-				if (!string.IsNullOrEmpty(temp))
+				string labelContent = GetContent(0, 1);
+				if (!string.IsNullOrEmpty(labelContent))
 				{
-					if (BeginPrintData(ip, port, temp))
+					if (BeginPrintData(ip, port, labelContent))
 					{
 						ReqUpPrint(this.pickingIds);
 						printed = true;
@@ -206,7 +206,7 @@ namespace lanvevio.Control.Picking
 				}
 
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				IsException = true;
 				return false;
@@ -235,10 +235,10 @@ namespace lanvevio.Control.Picking
 				for (int j = 0; j < 2; j++)
 				{  //失败再试一次，成功即停止
 					//获取内容
-					string temp = GetContent(i, pageSizeDefault);
-					if (!string.IsNullOrEmpty(temp))
+					string labelContent = GetContent(i, pageSizeDefault);
+					if (!string.IsNullOrEmpty(labelContent))
 					{
-						if (BeginPrintData(ip, port, temp))
+						if (BeginPrintData(ip, port, labelContent))
 						{
 							// The batch is recorded only after a successful send. pickingIds was
 							// just set by GetContent for this same page.
@@ -290,7 +290,7 @@ namespace lanvevio.Control.Picking
 						return;
 					}
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{ }
 
 				loop++;
@@ -303,12 +303,12 @@ namespace lanvevio.Control.Picking
 		/// 获取打印内容
 		/// </summary>
 		/// <param name="pageIndex">页码</param>
-		/// <param name="PageSize">页大小</param>
+		/// <param name="pageSize">页大小</param>
 		/// <returns></returns>
-		string GetContent(int pageIndex, int PageSize)
+		string GetContent(int pageIndex, int pageSize)
 		{
 			string result = string.Empty;
-			var rsp = GetLabs(pageIndex, PageSize);
+			var rsp = GetLabs(pageIndex, pageSize);
 			StringBuilder sb = new StringBuilder();
 			// If the fetch fails, an empty string is returned, and the callers fail the print.
 			if (rsp.IsSuccess())
@@ -473,18 +473,17 @@ namespace lanvevio.Control.Picking
 			this.labTaskBillNo.Text = "任务编码:" + GConfig.CurrentTaskModel.BillNo;
 		} //窗体加载
 
-		private Sdk.RspModel.ResPrintLabel GetLabs(int pageIndex, int PageSize)
+		private Sdk.RspModel.ResPrintLabel GetLabs(int pageIndex, int pageSize)
 		{
-			var dat = PickingDal.GetPrintZX(new Sdk.ReqModel.ReqPrintLabel()
+			return PickingDal.GetPrintZX(new Sdk.ReqModel.ReqPrintLabel()
 			{
 				CompanyId = GConfig.CompanyId,
 				OptId = GConfig.UserInfo.UserId,
 				ReqNo = GConfig.CurrentTaskModel.PickingNo,
 				PageIndex = pageIndex,
-				PageSize = PageSize,
+				PageSize = pageSize,
 				Sign = ""
 			});
-			return dat;
 		}
 
 		/// <summary>
