@@ -52,7 +52,7 @@ namespace lanvevio.Core
             };
             // True only when at least one row was inserted; a duplicate LogId violates the primary
             // key and fails instead.
-            return SqliteHelper.ExecuteNonQuery(SqliteHelper.ConnString, sql.ToString(), paras) > 0;
+            return SqliteHelper.ExecuteNonQuery(SqliteHelper.ConnString, sql, paras) > 0;
         }
         /// <summary>
         /// 写入登录信息

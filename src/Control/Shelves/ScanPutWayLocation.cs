@@ -198,11 +198,11 @@ namespace lanvevio.Control.Shelves
             base.Dispose(disposing);
         }
 
-        private Label NewLabel(string name, string text, int x, int y, int width, bool value)
+        private Label NewLabel(string name, string text, int x, int y, int width, bool isValue)
         {
             Label label = new Label();
-            label.Font = new Font("Tahoma", 10F, value ? FontStyle.Bold : FontStyle.Regular);
-            label.ForeColor = value ? Color.Blue : Color.Black;
+            label.Font = new Font("Tahoma", 10F, isValue ? FontStyle.Bold : FontStyle.Regular);
+            label.ForeColor = isValue ? Color.Blue : Color.Black;
             label.Location = new Point(x, y);
             label.Name = name;
             label.Size = new Size(width, 18);

@@ -223,14 +223,13 @@ namespace lanvevio.Control.Shelves
                 // task.
                 int index = this.listStock.SelectedIndices[0];
                 string billNo = list[index].BillNo;
-                string PutWayNo = list[index].PutaWayNo;
-                string BillTypeName = list[index].BillTypeName;
-                ResShelvesDetail resShelvesDetail = LoadDetail(PutWayNo);
+                string putWayNo = list[index].PutaWayNo;
+                string billTypeName = list[index].BillTypeName;
+                ResShelvesDetail resShelvesDetail = LoadDetail(putWayNo);
                 if (resShelvesDetail.IsSuccess())
                 {
-                    ShelvesDetail[] groupItem = resShelvesDetail.ResultData;
-                    List<ShelvesDetail> _dilistShelvesDetail = groupItem.ToList<ShelvesDetail>();
-                    var scann = new ScanPutWayLocation(_dilistShelvesDetail, billNo, BillTypeName, PutWayNo);
+                    List<ShelvesDetail> details = resShelvesDetail.ResultData.ToList();
+                    var scann = new ScanPutWayLocation(details, billNo, billTypeName, putWayNo);
                     // The scan screen is shown before this form closes. On success the button
                     // stays disabled, since the form goes away.
                     scann.Show(); this.Close();
@@ -244,21 +243,20 @@ namespace lanvevio.Control.Shelves
         /// <summary>
         /// 加载详细信息
         /// </summary>
-        /// <param name="stockId">上架单号</param>
-        private ResShelvesDetail LoadDetail(string stockId)
+        /// <param name="putWayNo">上架单号</param>
+        private ResShelvesDetail LoadDetail(string putWayNo)
         {
-            ReqShelvsDetailList reqc = new ReqShelvsDetailList()
+            ReqShelvsDetailList req = new ReqShelvsDetailList()
             {
                 CompanyId = GConfig.CompanyId,
                 OperatorId = GConfig.UserInfo.UserId,
                 OptId = GConfig.UserInfo.UserId,
                 ReqTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                 Sign = "",
-                PutawayNo = stockId,
+                PutawayNo = putWayNo,
                 Version = "1"
             };
-            ResShelvesDetail resShelvesDetail = ShelvesDal.GetShelvesDetail(reqc);
-            return resShelvesDetail;
+            return ShelvesDal.GetShelvesDetail(req);
         }
         /// <summary>
         /// 加载上架单

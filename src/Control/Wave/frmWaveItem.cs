@@ -65,7 +65,7 @@ namespace lanvevio.Control.Wave
         private void listDetail_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter on the pending list opens the selected line, the same as the check button.
-            if (e.KeyCode == Keys.Enter || e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 CheckItem();
         }
 
@@ -76,7 +76,7 @@ namespace lanvevio.Control.Wave
 
         private void txtBarcode_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter || e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.Scan();
             }
@@ -92,12 +92,12 @@ namespace lanvevio.Control.Wave
             try
             {
                 // Every state other than 30 counts as pending, as the loop below lists it.
-                int waveCnt = itemList.Where(sku => sku.CheckState != 30).Count();
-                int checkCnt = itemList.Count - waveCnt;
+                int pendingCnt = itemList.Where(sku => sku.CheckState != 30).Count();
+                int checkCnt = itemList.Count - pendingCnt;
 
                 listDetail.Items.Clear();
                 listStock.Items.Clear();
-                this.tabOrder.Text = "待复核(" + waveCnt.ToString() + ")";
+                this.tabOrder.Text = "待复核(" + pendingCnt.ToString() + ")";
                 this.tabStock.Text = "已复核(" + checkCnt.ToString() + ")";
                 foreach (ResWaveItem item in itemList)
                 {
@@ -353,11 +353,11 @@ namespace lanvevio.Control.Wave
         /// This overload turns null into an empty string so Contains in Scan does not throw on SKUs
         /// with missing barcode fields.
         /// </summary>
-        private string ToString(object oldString)
+        private string ToString(object value)
         {
-            if (oldString == null)
+            if (value == null)
                 return string.Empty;
-            return oldString.ToString();
+            return value.ToString();
         }
     }
 }

@@ -72,7 +72,7 @@ namespace lanvevio.Control.Wave
 
         private void txtRealQty_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter)
                 btnSave_Click(null, null);
         }
 
