@@ -75,11 +75,10 @@ namespace lanvevio.Dal
         /// <summary>
         /// 解除货位锁
         /// </summary>
-        public static ResVoidResult ReqLockOperator(ReqLockOperator req)
+        public static ResVoidResult ReqUnLockOperator(ReqLockOperator req)
 
         {
-            // Posts to UnLockCheck. The method has the same name as its parameter type, so callers
-            // write CheckDal.ReqLockOperator(...).
+            // Posts to UnLockCheck, as PmsStockDal.ReqUnLockOperator posts to UnLockPmsOrder.
             return taskSdk.Execute<ResVoidResult>(req, "/wms/ImsCheck/UnLockCheck", "post");
         }
 

@@ -23,11 +23,11 @@ namespace lanvevio.Dal
             // tell them apart.
             if (result.IsSuccess())
             {
-                ResConfig[] reslut = result.ResultData;
-                if (reslut.Length > 0)
+                ResConfig[] configs = result.ResultData;
+                if (configs.Length > 0)
                 {
                     // Only the first match is used when the server returns several entries.
-                    ResConfig resultConfig = reslut[0];
+                    ResConfig resultConfig = configs[0];
                     return resultConfig.ConfigValue;
                 }
                 else

@@ -22,8 +22,7 @@ namespace lanvevio.Dal
         {
             // Searches SKUs across the warehouse, while FindByLocation limits the search to one
             // location.
-            var returnResult = taskSdk.Execute<ResFindSku>(req, "/wms/Item/Find", "post");
-            return returnResult;
+            return taskSdk.Execute<ResFindSku>(req, "/wms/Item/Find", "post");
         }
 
         /// <summary>
@@ -35,8 +34,7 @@ namespace lanvevio.Dal
         public static ResFindSku FindByLocation(ReqFindSku req)
         {
             // Uses the PDA-specific endpoint for SKUs at a given location.
-            var returnResult = taskSdk.Execute<ResFindSku>(req, "/wms/Item/PdaFindByLocation", "post");
-            return returnResult;
+            return taskSdk.Execute<ResFindSku>(req, "/wms/Item/PdaFindByLocation", "post");
         }
 
         /// <summary>
@@ -47,8 +45,7 @@ namespace lanvevio.Dal
         public static ResVoidResult InitLocation(ReqInitLocation req)
         {
             // Initialises a location on the server; the result holds only success or failure.
-            var returnResult = taskSdk.Execute<ResVoidResult>(req, "/wms/Item/InitLocation", "post");
-            return returnResult;
+            return taskSdk.Execute<ResVoidResult>(req, "/wms/Item/InitLocation", "post");
         }
 
         /// <summary>
@@ -59,10 +56,9 @@ namespace lanvevio.Dal
         public static ResVoidResult ModifyItem(ReqModifyItemVolume req)
         {
             // Sends package size, ratio and weight, while the endpoint is named ModifySku.
-            var returnResult = taskSdk.Execute<ResVoidResult>(req,
+            return taskSdk.Execute<ResVoidResult>(req,
                 "/wms/Item/ModifySku",
                 "post");
-            return returnResult;
         }
 
         /// <summary>
@@ -73,10 +69,9 @@ namespace lanvevio.Dal
         public static ResVoidResult ItemVolumeValid(ReqValid req)
         {
             // Checks whether volume entry is allowed before ModifyItem is sent.
-            var returnResult = taskSdk.Execute<ResVoidResult>(req,
+            return taskSdk.Execute<ResVoidResult>(req,
                 "/wms/Item/ItemVolumeValid",
                 "post");
-            return returnResult;
         }
 
         /// <summary>
@@ -87,10 +82,9 @@ namespace lanvevio.Dal
         public static ResVoidResult UpdateItemBar(ReqUpdateItemBarCode req)
         {
             // Changes an item's barcode; success or failure comes back in the result.
-            var returnResult = taskSdk.Execute<ResVoidResult>(req,
+            return taskSdk.Execute<ResVoidResult>(req,
                 "/wms/Item/UpdateItemBarCode",
                 "post");
-            return returnResult;
         }
         #endregion
     }

@@ -19,8 +19,7 @@ namespace lanvevio.Dal
         public static ResVoidResult ReplenishPutWay(ReqReplenishPutWay req)
         {
             // Puts replenished goods away; the result holds only success or failure.
-            var returnResult = taskSdk.Execute<ResVoidResult>(req, "/wms/Replenish/ReplenishPutWay", "post");
-            return returnResult;
+            return taskSdk.Execute<ResVoidResult>(req, "/wms/Replenish/ReplenishPutWay", "post");
         }
 
         /// <summary>
@@ -31,8 +30,7 @@ namespace lanvevio.Dal
         public static ResFindBHBox FindReplenBox(ReqFindBHBox req)
         {
             // Looks up a replenishment box by the request data.
-            var returnResult = taskSdk.Execute<ResFindBHBox>(req, "/wms/Replenish/FindReplenBox", "post");
-            return returnResult;
+            return taskSdk.Execute<ResFindBHBox>(req, "/wms/Replenish/FindReplenBox", "post");
         }
     }
 }

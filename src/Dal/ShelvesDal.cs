@@ -15,8 +15,7 @@ namespace lanvevio.Dal
         {
             // The path and the generic argument go together. This path's reply is read as
             // ResShelvesList, so changing one means changing the other.
-            ResShelvesList outres = taskSdk.Execute<ResShelvesList>(req, "/wms/Shelves/GetToBeShelvesOrders", "post");
-            return outres;
+            return taskSdk.Execute<ResShelvesList>(req, "/wms/Shelves/GetToBeShelvesOrders", "post");
         }
 
         /// <summary>
@@ -24,16 +23,14 @@ namespace lanvevio.Dal
         /// </summary>
         public static ResShelvesDetail GetShelvesDetail(ReqShelvsDetailList req)
         {
-            ResShelvesDetail outres = taskSdk.Execute<ResShelvesDetail>(req, "/wms/Shelves/GetToBeShelvesOrderDetails", "post");
-            return outres;
+            return taskSdk.Execute<ResShelvesDetail>(req, "/wms/Shelves/GetToBeShelvesOrderDetails", "post");
         }
         /// <summary>
         /// 保存上架记录
         /// </summary>
         public static ResVoidResult SaveShelves(ReqShelvsSaveModel req)
         {
-            ResVoidResult outres = taskSdk.Execute<ResVoidResult>(req, "/wms/Shelves/SaveShelves", "post");
-            return outres;
+            return taskSdk.Execute<ResVoidResult>(req, "/wms/Shelves/SaveShelves", "post");
         }
 
         public static ResLocationItemModel GetSkus(ReqFindLocation req)

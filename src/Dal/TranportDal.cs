@@ -8,8 +8,7 @@ namespace lanvevio.Dal
         public static ResFindShip FindByBillNo(ReqFindShip req)
         {
             // Looks up the shipment card by bill number; the reply is passed back unchecked.
-            ResFindShip rs = taskSdk.Execute<ResFindShip>(req,"/wms/TransportManage/FindShipCard","post");
-            return rs;
+            return taskSdk.Execute<ResFindShip>(req,"/wms/TransportManage/FindShipCard","post");
         }
     }
 }

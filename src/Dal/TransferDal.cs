@@ -14,8 +14,7 @@ namespace lanvevio.Dal
         {
             // A void result means the only outcome is success or failure, with no location data
             // returned.
-            var resVoidResult = taskSdk.Execute<ResVoidResult>(req, "/wms/Transfer/IsCanTransferLocation", "post");
-            return resVoidResult;
+            return taskSdk.Execute<ResVoidResult>(req, "/wms/Transfer/IsCanTransferLocation", "post");
         }
 
         /// <summary>
@@ -26,8 +25,7 @@ namespace lanvevio.Dal
         public static ResVoidResult SaveTransfer(ReqSaveTransfer req)
         {
             // Saves the transfer task in one post and returns only whether it succeeded.
-            var resVoidResult = taskSdk.Execute<ResVoidResult>(req, "/wms/Transfer/TransferSave", "post");
-            return resVoidResult;
+            return taskSdk.Execute<ResVoidResult>(req, "/wms/Transfer/TransferSave", "post");
         }
 
     }

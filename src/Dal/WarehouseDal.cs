@@ -19,8 +19,7 @@ namespace lanvevio.Dal
         {
             // The path string must match the server route exactly; a mismatch only shows up when
             // the call is made.
-            ResWarehouseInfo res = taskSdk.Execute<ResWarehouseInfo>(req, "/wms/Warehouse/FindAllWarehouse", "post");
-            return res;
+            return taskSdk.Execute<ResWarehouseInfo>(req, "/wms/Warehouse/FindAllWarehouse", "post");
 
         }
 
@@ -33,8 +32,7 @@ namespace lanvevio.Dal
         {
             // Deleting uses the same request type as barcode creation, so both calls send the same
             // fields.
-            ResVoidResult res = taskSdk.Execute<ResVoidResult>(req, "/wms/Warehouse/DelStock", "post");
-            return res;
+            return taskSdk.Execute<ResVoidResult>(req, "/wms/Warehouse/DelStock", "post");
         }
 
         /// <summary>
@@ -45,8 +43,7 @@ namespace lanvevio.Dal
         public static ResVoidResult GetLotNo(ReqGetLotNo req)
         {
             // The result type carries no data, so any new barcode is not returned by this call.
-            ResVoidResult res = taskSdk.Execute<ResVoidResult>(req, "/wms/Warehouse/GetLotNo", "post");
-            return res;
+            return taskSdk.Execute<ResVoidResult>(req, "/wms/Warehouse/GetLotNo", "post");
         }
 
         /// <summary>
@@ -57,8 +54,7 @@ namespace lanvevio.Dal
         public static ResLocationCheck FindLocationInfo(ReqFindLocationInfo req)
         {
             // Checking a location returns its stock; saving the count is a separate call.
-            ResLocationCheck res = taskSdk.Execute<ResLocationCheck>(req, "/wms/Warehouse/CheckLocation", "post");
-            return res;
+            return taskSdk.Execute<ResLocationCheck>(req, "/wms/Warehouse/CheckLocation", "post");
         }
 
         /// <summary>
@@ -68,8 +64,7 @@ namespace lanvevio.Dal
         /// <returns></returns>
         public static ResVoidResult SaveLocationCheck(ReqSaveLocationCheck req)
         {
-            ResVoidResult res = taskSdk.Execute<ResVoidResult>(req, "/wms/Warehouse/SaveLocationCheck", "post");
-            return res;
+            return taskSdk.Execute<ResVoidResult>(req, "/wms/Warehouse/SaveLocationCheck", "post");
         }
     }
 }

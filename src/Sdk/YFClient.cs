@@ -4,7 +4,7 @@ namespace lanvevio.Sdk
 {
     public class YFClient : IRequestClient
     {
-        private static readonly HttpHelper reqDal = new HttpHelper();
+        private static readonly HttpHelper httpHelper = new HttpHelper();
 
 
 
@@ -22,11 +22,11 @@ namespace lanvevio.Sdk
             switch (method.ToLower())
             {
                 case "get":
-                    response = reqDal.HttpGet<T>(request, apiurl);
+                    response = httpHelper.HttpGet<T>(request, apiurl);
                     break;
 
                 default:
-                    response = reqDal.HttpPost<T>(request, apiurl);
+                    response = httpHelper.HttpPost<T>(request, apiurl);
                     break;
             }
 

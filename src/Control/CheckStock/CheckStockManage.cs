@@ -222,7 +222,7 @@ namespace lanvevio.Control.CheckStock
         {
             if (checkTask != null)
             {
-                CheckDal.ReqLockOperator(LockRequest());
+                CheckDal.ReqUnLockOperator(LockRequest());
             }
             this.Close();
         }

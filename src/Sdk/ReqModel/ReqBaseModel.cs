@@ -10,23 +10,23 @@ namespace lanvevio.Sdk.ReqModel
     /// </summary>
     public class ReqBaseModel<T> : IRequest<T> where T : SdkResponse, new()
     {
-        private string req;
+        private string reqTime;
 
-        public string ReqTime { get => req; set => req = value; }
+        public string ReqTime { get => reqTime; set => reqTime = value; }
 
-        private string cID;
+        private string companyId;
         /// <summary>
         /// 公司ID
         /// </summary>
-        public string CompanyId { get => cID; set => cID = value; }
+        public string CompanyId { get => companyId; set => companyId = value; }
 
-        private string vVersion;
+        private string version;
         /// <summary>
         /// 版本
         /// </summary>
-        public string Version { get => vVersion; set => vVersion = value; }
+        public string Version { get => version; set => version = value; }
 
-        private string sSign;
+        private string sign;
 
         /// <summary>
         /// Starts empty so OptId falls back to GConfig until a non-empty value is assigned.
@@ -37,7 +37,7 @@ namespace lanvevio.Sdk.ReqModel
         /// <summary>
         /// 签名
         /// </summary>
-        public string Sign { get => sSign; set => sSign = value; }
+        public string Sign { get => sign; set => sign = value; }
 
         /// <summary>
         /// An explicitly set non-empty value wins. Otherwise falls back to the logged-in user's id,
