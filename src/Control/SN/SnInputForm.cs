@@ -218,9 +218,9 @@ namespace lanvevio.Control.SN
         }
         private void txtBoxNum_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // The busy flag makes this re-entrant-safe: an Enter that arrives while ScanningBar is still
-            // running is ignored. It is reset after the try, so an exception does not leave box
-            // scanning locked.
+            // The busy flag makes this re-entrant-safe: an Enter that arrives while ScanningBar is
+            // still running is ignored. It is reset after the try, so an exception does not leave
+            // box scanning locked.
             if (e.KeyCode == System.Windows.Forms.Keys.Enter && busy == false)
             {
                 busy = true;
