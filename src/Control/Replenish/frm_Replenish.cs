@@ -171,17 +171,9 @@ namespace lanvevio.Control.Replenish
             base.Dispose(disposing);
         }
 
-        private Label NewLabel(string name, string text, int x, int y, int width, bool value)
+        private Label NewLabel(string name, string text, int x, int y, int width, bool isValue)
         {
-            Label label = new Label();
-            label.Font = new Font("Tahoma", 10F, value ? FontStyle.Bold : FontStyle.Regular);
-            label.ForeColor = value ? Color.Blue : Color.Black;
-            label.Location = new Point(x, y);
-            label.Name = name;
-            label.Size = new Size(width, 20);
-            label.Text = text;
-            Controls.Add(label);
-            return label;
+            return FormLabels.NewLabel(this, name, text, x, y, width, 20, isValue);
         }
 
         private void InitializeComponent()

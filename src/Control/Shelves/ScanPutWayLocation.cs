@@ -200,15 +200,7 @@ namespace lanvevio.Control.Shelves
 
         private Label NewLabel(string name, string text, int x, int y, int width, bool isValue)
         {
-            Label label = new Label();
-            label.Font = new Font("Tahoma", 10F, isValue ? FontStyle.Bold : FontStyle.Regular);
-            label.ForeColor = isValue ? Color.Blue : Color.Black;
-            label.Location = new Point(x, y);
-            label.Name = name;
-            label.Size = new Size(width, 18);
-            label.Text = text;
-            Controls.Add(label);
-            return label;
+            return FormLabels.NewLabel(this, name, text, x, y, width, 18, isValue);
         }
 
         private void InitializeComponent()
